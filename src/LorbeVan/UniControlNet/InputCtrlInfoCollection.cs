@@ -1,0 +1,60 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using LorbeVan.UniFoundationNet;
+
+namespace LorbeVan.UniControlNet
+{
+	/// <summary>
+	/// Indexer over a camera's input pins; setting an entry writes the pin straight to the camera
+	/// rather than storing it.
+	/// </summary>
+	[DefaultMember("Item")]
+	public class InputCtrlInfoCollection : ICollection
+	{
+		private uint m_cameraSerialNumber;
+
+		private int m_count;
+
+		public virtual void CopyTo(Array array, int index)
+		{
+		}
+
+		[SpecialName]
+		public void set_Item(int index, InputCtrlInfo value)
+		{
+			// Valid pin indices run from 0 to Count - 1; anything else throws before any native
+			// call is made.
+			if (index < 0 || index >= m_count)
+			{
+				throw new IndexOutOfRangeException();
+			}
+			int num = 0;
+			if (value.Polarity)
+			{
+				num = 1;
+			}
+			// Polarity is passed as 1 or 0, and the index becomes the pin number.
+			uint num2 = (uint)Module1.UCC_InputPin_Set(m_cameraSerialNumber, (uint)index, (uint)value.InputMode, (uint)num);
+			// A nonzero result is a native error code and is rethrown together with this camera's
+			// serial number.
+			if (0u != num2)
+			{
+				throw new UniControlException(m_cameraSerialNumber, num2);
+			}
+		}
+
+		public virtual IEnumerator GetEnumerator()
+		{
+			IEnumerator result = new InputCtrlInfoCollectionEnumerator(this);
+			return result;
+		}
+
+		public virtual int Count => m_count;
+
+		public virtual bool IsSynchronized => false;
+
+		public virtual object SyncRoot => null;
+	}
+}

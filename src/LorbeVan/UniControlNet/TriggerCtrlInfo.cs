@@ -1,0 +1,125 @@
+namespace LorbeVan.UniControlNet
+{
+	/// <summary>
+	/// Holds trigger settings locally; nothing reaches the camera until Update is called.
+	/// </summary>
+	public class TriggerCtrlInfo
+	{
+		private bool m_invert;
+
+		private bool m_active;
+
+		private uint m_mode;
+
+		private uint m_value;
+
+		private uint m_serialNumber;
+
+		private uint m_cameraSerialNumber;
+
+		public bool Invert
+		{
+			get
+			{
+				bool result = m_invert;
+				return result;
+			}
+			set
+			{
+				m_invert = value;
+			}
+		}
+
+		public bool Active
+		{
+			get
+			{
+				bool result = m_active;
+				return result;
+			}
+			set
+			{
+				m_active = value;
+			}
+		}
+
+		public uint Mode
+		{
+			get
+			{
+				uint result = m_mode;
+				return result;
+			}
+			set
+			{
+				m_mode = value;
+			}
+		}
+
+		public uint Value
+		{
+			get
+			{
+				uint result = m_value;
+				return result;
+			}
+			set
+			{
+				m_value = value;
+			}
+		}
+
+		/// <summary>
+		/// Writes Mode, Active and Invert to the camera in one call. Value is not part of that
+		/// call.
+		/// </summary>
+		public void Update()
+		{
+			int num = 1;
+			int num2 = 0;
+			uint num3;
+			checked
+			{
+				// Each flag becomes 1 when true and 0 when false. For example, Invert=true with
+				// Active=false sends active 0 and invert 1.
+				if (num == (Invert ? 1 : 0))
+				{
+					num2 = 1;
+				}
+				int num4 = 0;
+				if (num == (Active ? 1 : 0))
+				{
+					num4 = 1;
+				}
+				// The native argument order is mode, then active, then invert.
+				num3 = (uint)Module1.UCC_Trigger_Set(m_cameraSerialNumber, Mode, (uint)num4, (uint)num2);
+			}
+			// A nonzero result is rethrown as an exception carrying the camera serial number.
+			if (0u != num3)
+			{
+				throw new UniControlException(m_cameraSerialNumber, num3);
+			}
+		}
+
+		internal TriggerCtrlInfo(uint cameraSerialNumber)
+		{
+			m_cameraSerialNumber = cameraSerialNumber;
+		}
+
+		/// <summary>
+		/// Reads and writes m_serialNumber, not the m_cameraSerialNumber that Update sends.
+		/// </summary>
+		internal uint CameraSerialNumber
+		{
+			get
+			{
+				uint result = m_serialNumber;
+				return result;
+			}
+			set
+			{
+				m_serialNumber = value;
+			}
+		}
+	}
+}

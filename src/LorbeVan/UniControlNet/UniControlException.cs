@@ -1,0 +1,42 @@
+using System;
+
+namespace LorbeVan.UniControlNet
+{
+	public class UniControlException : Exception
+	{
+		private uint m_CameraId;
+
+		private uint m_ReturnCode;
+
+		/// <summary>
+		/// Only the camera number is stored here; the message goes to the base exception.
+		/// </summary>
+		public UniControlException(uint camId, string s) : base(s)
+		{
+			this.m_CameraId = camId;
+		}
+
+		/// <summary>
+		/// CameraId and ReturnCode both stay zero.
+		/// </summary>
+		public UniControlException()
+		{
+		}
+
+		public uint CameraId
+		{
+			get
+			{
+				return this.m_CameraId;
+			}
+		}
+
+		public uint ReturnCode
+		{
+			get
+			{
+				return this.m_ReturnCode;
+			}
+		}
+	}
+}

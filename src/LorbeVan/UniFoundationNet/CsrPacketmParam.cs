@@ -1,0 +1,49 @@
+using System;
+
+namespace LorbeVan.UniFoundationNet
+{
+	/// <summary>
+	/// Read-only view of a register value, set only through the constructors.
+	/// </summary>
+	public class CsrPacketmParam : CsrBase
+	{
+		//////////////////////////////////////////////////////////////////////
+		// Constructor
+		//////////////////////////////////////////////////////////////////////
+		public CsrPacketmParam( uint value ): base(value)
+		{
+		}
+		public CsrPacketmParam( enUniCsr type, uint value ): base(type ,value)
+		{
+		}
+		public CsrPacketmParam(enUniCsr type) : base(type)
+		{
+		}
+		public CsrPacketmParam() : base()
+		{
+		}
+		#region Properties
+
+
+		public UInt32 RecBytePerPacket
+		{
+			get
+			{
+				// Reads the 16-bit field at bits 15..30.
+				uint val = (m_Value >> 15) & 0xFFFF;
+				return val;
+			}
+		}
+
+		public UInt32 BytePerPackt
+		{
+			get
+			{
+				uint val = (m_Value >> 31) & 0xFFFF;
+				return val;
+			}
+		}
+		#endregion Properties
+
+	}
+}

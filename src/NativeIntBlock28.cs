@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Microsoft.VisualC;
+
+/// <summary>
+/// Opaque native value of exactly 28 bytes; only its size matters to managed code.
+/// </summary>
+[NativeCppClass]
+[MiscellaneousBits(65)]
+[DebugInfoInPDB]
+[StructLayout(LayoutKind.Sequential, Size = 28)]
+internal struct NativeIntBlock28
+{
+	private int m_data;
+}

@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Microsoft.VisualC;
+
+/// <summary>
+/// Opaque native value of exactly 80 bytes; only its size matters to managed code.
+/// </summary>
+[NativeCppClass]
+[DebugInfoInPDB]
+[MiscellaneousBits(65)]
+[StructLayout(LayoutKind.Sequential, Size = 80)]
+internal struct S_UNI_NOTIFICATION
+{
+	private long m_data;
+}

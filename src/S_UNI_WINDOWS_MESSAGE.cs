@@ -1,0 +1,15 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Microsoft.VisualC;
+
+/// <summary>
+/// Opaque native value of exactly 32 bytes; only its size matters to managed code.
+/// </summary>
+[NativeCppClass]
+[MiscellaneousBits(65)]
+[DebugInfoInPDB]
+[StructLayout(LayoutKind.Sequential, Size = 32)]
+internal struct S_UNI_WINDOWS_MESSAGE
+{
+	private long m_data;
+}
