@@ -10,38 +10,63 @@ namespace LorbeVan.UniControlNet
 	/// Indexer over a camera's input pins; setting an entry writes the pin straight to the camera
 	/// rather than storing it.
 	/// </summary>
-	[DefaultMember("Item")]
 	public class InputCtrlInfoCollection : ICollection
 	{
 		private uint m_cameraSerialNumber;
 
 		private int m_count;
 
+		internal InputCtrlInfoCollection(uint cameraSerialNumber)
+		{
+			m_cameraSerialNumber = cameraSerialNumber;
+			m_count = (int)MaxPinCount.Input;
+		}
+
 		public virtual void CopyTo(Array array, int index)
 		{
 		}
 
-		[SpecialName]
-		public void set_Item(int index, InputCtrlInfo value)
+		public unsafe InputCtrlInfo this[int index]
 		{
-			// Valid pin indices run from 0 to Count - 1; anything else throws before any native
-			// call is made.
-			if (index < 0 || index >= m_count)
+			get
 			{
-				throw new IndexOutOfRangeException();
+				if (index < 0 || index >= m_count)
+				{
+					throw new IndexOutOfRangeException();
+				}
+				uint mode = 0u;
+				uint polarity = 0u;
+				uint status = (uint)Module1.UCC_InputPin_Get(m_cameraSerialNumber, (uint)index, &mode, &polarity);
+				if (0u != status)
+				{
+					throw new UniControlException(m_cameraSerialNumber, status);
+				}
+				InputCtrlInfo result = new InputCtrlInfo();
+				result.InputMode = (enInputMode)mode;
+				result.Polarity = 0u != polarity;
+				return result;
 			}
-			int num = 0;
-			if (value.Polarity)
+			set
 			{
-				num = 1;
-			}
-			// Polarity is passed as 1 or 0, and the index becomes the pin number.
-			uint num2 = (uint)Module1.UCC_InputPin_Set(m_cameraSerialNumber, (uint)index, (uint)value.InputMode, (uint)num);
-			// A nonzero result is a native error code and is rethrown together with this camera's
-			// serial number.
-			if (0u != num2)
-			{
-				throw new UniControlException(m_cameraSerialNumber, num2);
+				// Valid pin indices run from 0 to Count - 1; anything else throws before any native
+				// call is made.
+				if (index < 0 || index >= m_count)
+				{
+					throw new IndexOutOfRangeException();
+				}
+				int num = 0;
+				if (value.Polarity)
+				{
+					num = 1;
+				}
+				// Polarity is passed as 1 or 0, and the index becomes the pin number.
+				uint num2 = (uint)Module1.UCC_InputPin_Set(m_cameraSerialNumber, (uint)index, (uint)value.InputMode, (uint)num);
+				// A nonzero result is a native error code and is rethrown together with this camera's
+				// serial number.
+				if (0u != num2)
+				{
+					throw new UniControlException(m_cameraSerialNumber, num2);
+				}
 			}
 		}
 

@@ -101,6 +101,26 @@ namespace LorbeVan.UniControlNet
 			}
 		}
 
+		/// <summary>
+		/// Reads mode, active, invert and value from the camera.
+		/// </summary>
+		public unsafe void Refresh()
+		{
+			uint mode = 0u;
+			uint active = 0u;
+			uint invert = 0u;
+			uint value = 0u;
+			uint num = (uint)Module1.UCC_Trigger_Get(m_cameraSerialNumber, &mode, &active, &invert, &value);
+			if (0u != num)
+			{
+				throw new UniControlException(m_cameraSerialNumber, num);
+			}
+			m_mode = mode;
+			m_active = 0u != active;
+			m_invert = 0u != invert;
+			m_value = value;
+		}
+
 		internal TriggerCtrlInfo(uint cameraSerialNumber)
 		{
 			m_cameraSerialNumber = cameraSerialNumber;

@@ -62,6 +62,12 @@ namespace LorbeVan.UniControlNet
 		private static OnNodelistChangeHandler m_onNodeListChanged;
 
 		/// <summary>
+		/// The callback handed to the driver, kept here so it is not collected while the driver
+		/// holds it.
+		/// </summary>
+		private static Module1.NotificationCallback m_notificationCallback;
+
+		/// <summary>
 		/// The handler count is kept next to the delegate so WaitForInitialEnumeration can tell
 		/// whether anyone listens for node-list changes.
 		/// </summary>
@@ -293,6 +299,50 @@ namespace LorbeVan.UniControlNet
 				raise_OnFrameError(cam_id);
 				break;
 			}
+		}
+
+		/// <summary>
+		/// Starts the driver and registers one callback for node-list change, bus reset and the
+		/// frame events; frame start only with enUseFrameStart.
+		/// </summary>
+		public unsafe static void Init(enUniControlInit Mode)
+		{
+			uint num = (uint)Module1.UCC_Init();
+			if (0u != num)
+			{
+				throw new UniControlException(0u, num);
+			}
+			if (first_time)
+			{
+				m_notificationCallback = new Module1.NotificationCallback(OnNotification);
+				first_time = false;
+			}
+			if (m_EventData != null)
+			{
+				Module1.ty(m_EventData, 1u);
+				m_EventData = null;
+			}
+			uint mask = (1u << (int)UniEventType.NodeListChanged) | (1u << (int)UniEventType.BusReset) | (1u << (int)UniEventType.FrameReady) | (1u << (int)UniEventType.FrameDropped) | (1u << (int)UniEventType.FrameError);
+			if (Mode == enUniControlInit.enUseFrameStart)
+			{
+				mask |= 1u << (int)UniEventType.FrameStart;
+			}
+			EventData* eventData = (EventData*)Marshal.AllocHGlobal(sizeof(EventData));
+			*eventData = default(EventData);
+			eventData->EventMask = mask;
+			eventData->Callback = Marshal.GetFunctionPointerForDelegate(m_notificationCallback);
+			num = (uint)Module1.UCC_RegisterNotification(eventData);
+			if (0u != num)
+			{
+				Marshal.FreeHGlobal((IntPtr)eventData);
+				throw new UniControlException(0u, num);
+			}
+			m_EventData = eventData;
+		}
+
+		private static void OnNotification(uint eventType, uint camId, IntPtr context)
+		{
+			HandleEvents((UniEventType)eventType, camId);
 		}
 
 		/// <summary>

@@ -17,6 +17,15 @@ namespace LorbeVan.UniControlNet
 		}
 
 		/// <summary>
+		/// A driver error: the camera and the driver's return code, named in hex in the message.
+		/// </summary>
+		public UniControlException(uint camId, uint returnCode) : base("UniControl error 0x" + returnCode.ToString("X8") + " on camera " + camId.ToString())
+		{
+			this.m_CameraId = camId;
+			this.m_ReturnCode = returnCode;
+		}
+
+		/// <summary>
 		/// CameraId and ReturnCode both stay zero.
 		/// </summary>
 		public UniControlException()

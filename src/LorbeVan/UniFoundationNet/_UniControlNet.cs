@@ -393,6 +393,152 @@ namespace LorbeVan.UniFoundationNet
 		/// </summary>
 		Last					= 42,
 	}
+
+	/// <summary>
+	/// Pixel encodings of an image; 0 to 10 in the order of the Format 7 colour coding inquiry,
+	/// 132 and up the packed 12-bit encodings.
+	/// </summary>
+	public enum enUniColorCode
+	{
+		Mono8	= 0,
+		YUV411	= 1,
+		YUV422	= 2,
+		YUV444	= 3,
+		RGB8	= 4,
+		Mono16	= 5,
+		RGB16	= 6,
+		SMono16	= 7,
+		SRGB16	= 8,
+		Raw8	= 9,
+		Raw16	= 10,
+		Mono12	= 132,
+		RGB12	= 133,
+		SMono12	= 134,
+		SRGB12	= 135,
+		Raw12	= 136,
+	}
+
+	/// <summary>
+	/// The fixed frame rates of the fixed formats.
+	/// </summary>
+	public enum enUniFrameRate
+	{
+		Fps_1_875	= 0,
+		Fps_3_75	= 1,
+		Fps_7_5		= 2,
+		Fps_15		= 3,
+		Fps_30		= 4,
+		Fps_60		= 5,
+		Fps_120		= 6,
+		Fps_240		= 7,
+	}
+
+	public enum enUniDCamMode
+	{
+		Mode0 = 0,
+		Mode1 = 1,
+		Mode2 = 2,
+		Mode3 = 3,
+		Mode4 = 4,
+		Mode5 = 5,
+		Mode6 = 6,
+		Mode7 = 7,
+	}
+
+	/// <summary>
+	/// The bus a camera is attached to; Last lies outside the two bits of the extra info.
+	/// </summary>
+	public enum enUniInterfaceType
+	{
+		FireWire	= 0,
+		GigE		= 1,
+		Last		= 4,
+	}
+
+	/// <summary>
+	/// What GrabStop does with frames already in the queue.
+	/// </summary>
+	public enum enUniStopOption
+	{
+		DeliverPending	= 0,
+		CancelPending	= 1,
+	}
+
+	/// <summary>
+	/// Stream data rates: the FireWire speeds as in enUni1394Speed, and the GigE rates.
+	/// </summary>
+	public enum enUniDataBitRate
+	{
+		Auto		= -1,
+		S100		= 0,
+		S200		= 1,
+		S400		= 2,
+		S800		= 3,
+		GigE100		= 16,
+		GigE1000	= 17,
+	}
+
+	/// <summary>
+	/// Camera features; 0 to 13 are the features with a control register at Brightness + 4 * n.
+	/// </summary>
+	public enum enUniFeature
+	{
+		Brightness		= 0,
+		AutoExposure	= 1,
+		Sharpness		= 2,
+		WhiteBalance	= 3,
+		Hue				= 4,
+		Saturation		= 5,
+		Gamma			= 6,
+		Shutter			= 7,
+		Gain			= 8,
+		Iris			= 9,
+		Focus			= 10,
+		Temperature		= 11,
+		Trigger			= 12,
+		TriggerDelay	= 13,
+		ListAllCameras	= 769,
+		Lut				= 784,
+		OpenReadOnly	= 816,
+		DetectExternallyControlledCameras = 817,
+	}
+
+	public enum enUniFeatureState
+	{
+		Off		= 0,
+		On		= 1,
+		OnePush	= 2,
+		Auto	= 3,
+	}
+
+	/// <summary>
+	/// Order of the complementary colour cells (Cyan, Yellow, Green, Magenta) in a 2x2 cell,
+	/// first row then second row; None for mono cameras.
+	/// </summary>
+	public enum enUniBayerPattern
+	{
+		None	= 0,
+		CYGM	= 1,
+		GMCY	= 2,
+		YCMG	= 3,
+		MGYC	= 4,
+	}
+
+	public enum enUniWhiteBalanceType
+	{
+		RGB		= 0,
+		CYMG	= 1,
+	}
+
+	/// <summary>
+	/// How a GigE camera gets its IP address.
+	/// </summary>
+	public enum enUniIPConfigurationMode
+	{
+		Persistent	= 1,
+		Dhcp		= 2,
+		AutoIP		= 4,
+	}
 	#endregion UniFoundation.h
 }
 
