@@ -92,7 +92,7 @@ namespace LorbeVan.UniControlNet
 					num4 = 1;
 				}
 				// The native argument order is mode, then active, then invert.
-				num3 = (uint)Module1.UCC_Trigger_Set(m_cameraSerialNumber, Mode, (uint)num4, (uint)num2);
+				num3 = unchecked((uint)Module1.UCC_Trigger_Set(m_cameraSerialNumber, Mode, (uint)num4, (uint)num2));
 			}
 			// A nonzero result is rethrown as an exception carrying the camera serial number.
 			if (0u != num3)
