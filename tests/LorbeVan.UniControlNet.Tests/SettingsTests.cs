@@ -165,6 +165,21 @@ namespace LorbeVan.UniControlNet.Tests
         }
 
         [Fact]
+        public void Trigger_AssignedToAnotherCameraReachesIt()
+        {
+            var mono = Open(Mono);
+            var colour = Open(Colour);
+            TriggerCtrlInfo trigger = mono.Trigger;
+            trigger.Mode = 2;
+            trigger.Active = true;
+            colour.Trigger = trigger;
+            var onColour = new CsrTrigger(colour.GetRegister(enUniCsr.Trigger));
+            Assert.True(onColour.OnOff);
+            Assert.Equal(2u, onColour.Mode);
+            Assert.False(new CsrTrigger(mono.GetRegister(enUniCsr.Trigger)).OnOff);
+        }
+
+        [Fact]
         public void SerialIO_ConfigAndSingleFields()
         {
             var camera = Open(Mono);

@@ -13,8 +13,6 @@ namespace LorbeVan.UniControlNet
 
 		private uint m_value;
 
-		private uint m_serialNumber;
-
 		private uint m_cameraSerialNumber;
 
 		public bool Invert
@@ -127,18 +125,18 @@ namespace LorbeVan.UniControlNet
 		}
 
 		/// <summary>
-		/// Reads and writes m_serialNumber, not the m_cameraSerialNumber that Update sends.
+		/// The camera that Update and Refresh address.
 		/// </summary>
 		internal uint CameraSerialNumber
 		{
 			get
 			{
-				uint result = m_serialNumber;
+				uint result = m_cameraSerialNumber;
 				return result;
 			}
 			set
 			{
-				m_serialNumber = value;
+				m_cameraSerialNumber = value;
 			}
 		}
 	}

@@ -29,7 +29,7 @@ namespace LorbeVan.UniFoundationNet
 		{
 			get
 			{
-				uint val = (m_Value >> 31) & 0xFF;
+				uint val = (m_Value >> 24) & 0xFF;
 				return val;
 			}
 		}

@@ -3,7 +3,7 @@ using System;
 namespace LorbeVan.UniFoundationNet
 {
     /// <summary>
-    /// Shot register: a 16-bit count read from bit 15 upward, and two mode flags in bits 30 and 31.
+    /// Shot register: a 16-bit count in bits 0 to 15, and two mode flags in bits 30 and 31.
     /// </summary>
     public class CsrShot : CsrBase
     {
@@ -47,9 +47,8 @@ namespace LorbeVan.UniFoundationNet
 
         public UInt32 ShotCount
         {
-            // 16 bits starting at bit 15, so bits 15 to 30 give a value from 0 to 65535. For
-            // example, raw 0x00050000 gives 10.
-            get { return (m_Value >> 15) & 0xffff; }
+            // Bits 0 to 15 give a value from 0 to 65535. For example, raw 0x0000000A gives 10.
+            get { return m_Value & 0xffff; }
         }
 
         /// <summary>

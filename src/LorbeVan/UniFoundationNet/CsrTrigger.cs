@@ -28,26 +28,25 @@ namespace LorbeVan.UniFoundationNet
 
 
 		/// <summary>
-		/// Reads the 12-bit field at bits 11..22. For example, m_Value 0x00001800 gives (0x1800
-		/// &gt;&gt; 11) &amp; 0xFFF = 3.
+		/// Reads the 12-bit field at bits 0..11. For example, m_Value 0x00001003 gives 3.
 		/// </summary>
 		public UInt32 Param
 		{
 			get
 			{
-				uint val = (m_Value >> 11) & 0xFFF;
+				uint val = m_Value & 0xFFF;
 				return val;
 			}
 		}
 
 		/// <summary>
-		/// Reads the 3-bit field at bits 19..21, so the result is always 0..7.
+		/// Reads the 3-bit field at bits 17..19, so the result is always 0..7.
 		/// </summary>
 		public UInt32 Mode
 		{
 			get
 			{
-				uint val = (m_Value >> 19) & 0x7;
+				uint val = (m_Value >> 17) & 0x7;
 				return val;
 			}
 		}
@@ -109,13 +108,13 @@ namespace LorbeVan.UniFoundationNet
 
 
 		/// <summary>
-		/// Reads the 3-bit field at bits 23..25, range 0..7.
+		/// Reads the 3-bit field at bits 21..23, range 0..7.
 		/// </summary>
 		public UInt32 TriggerSource
 		{
 			get
 			{
-				uint val = (m_Value >> 23) & 0x7;
+				uint val = (m_Value >> 21) & 0x7;
 				return val;
 			}
 		}

@@ -28,13 +28,13 @@ namespace LorbeVan.UniFoundationNet
 
 
 		/// <summary>
-		/// Reads the 12-bit field at bits 11..22, range 0..4095.
+		/// Reads the 12-bit field at bits 0..11, range 0..4095.
 		/// </summary>
 		public UInt32 Value
 		{
 			get
 			{
-				uint val = (m_Value >> 11) & 0xFFF;
+				uint val = m_Value & 0xFFF;
 				return val;
 			}
 		}

@@ -29,8 +29,8 @@ namespace LorbeVan.UniFoundationNet
 		{
 			get
 			{
-				// Reads the 16-bit field at bits 15..30.
-				uint val = (m_Value >> 15) & 0xFFFF;
+				// Reads the 16-bit field at bits 0..15.
+				uint val = m_Value & 0xFFFF;
 				return val;
 			}
 		}
@@ -39,7 +39,7 @@ namespace LorbeVan.UniFoundationNet
 		{
 			get
 			{
-				uint val = (m_Value >> 31) & 0xFFFF;
+				uint val = (m_Value >> 16) & 0xFFFF;
 				return val;
 			}
 		}

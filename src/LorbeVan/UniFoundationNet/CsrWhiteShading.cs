@@ -28,38 +28,38 @@ namespace LorbeVan.UniFoundationNet
 
 
 		/// <summary>
-		/// Reads bits 7..14. For example, m_Value 0x00007F80 gives 0xFF.
+		/// Reads bits 0..7. For example, m_Value 0x000000FF gives 0xFF.
 		/// </summary>
 		public UInt32 BlueValue
 		{
 			get
 			{
-				uint val = (m_Value >> 7) & 0xFF;
+				uint val = m_Value & 0xFF;
 				return val;
 			}
 		}
 
 		/// <summary>
-		/// Reads bits 15..22, range 0..255.
+		/// Reads bits 8..15, range 0..255.
 		/// </summary>
 		public UInt32 GreenValue
 		{
 			get
 			{
-				uint val = (m_Value >> 15) & 0xFF;
+				uint val = (m_Value >> 8) & 0xFF;
 				return val;
 			}
 		}
 
 
 		/// <summary>
-		/// Reads bits 23..30, range 0..255.
+		/// Reads bits 16..23, range 0..255.
 		/// </summary>
 		public UInt32 RedValue
 		{
 			get
 			{
-				uint val = (m_Value >> 23) & 0xFF;
+				uint val = (m_Value >> 16) & 0xFF;
 				return val;
 			}
 		}
