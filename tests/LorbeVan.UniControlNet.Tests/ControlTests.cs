@@ -43,9 +43,11 @@ namespace LorbeVan.UniControlNet.Tests
             var camera = Open(Mono);
             int errors = 0;
             camera.OnFrameError += () => errors++;
+            camera.PrepareFixedGrab(0, 5, enUniFrameRate.Fps_1_875);
+            var bitmap = new System.Drawing.Bitmap(640, 480, System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
             camera.GrabStart(1000);
             uint count = 0;
-            Refused(TimedOut, () => camera.GetImage(new System.Drawing.Bitmap(640, 480, System.Drawing.Imaging.PixelFormat.Format8bppIndexed), ref count, 1));
+            Refused(TimedOut, () => camera.GetImage(bitmap, ref count, 1));
             camera.GrabStop(enUniStopOption.CancelPending);
             Assert.Equal(1, errors);
         }
