@@ -55,33 +55,15 @@ namespace LorbeVan.UniControlNet
     }
     public UInt32 CurImageWidth
     {
-      get
-      {
-        UInt32 width, height, bitsPerPixel;
-        enUniColorCode code;
-        GetImageFormat(out width, out height, out code, out bitsPerPixel);
-        return width;
-      }
+      get { return GetImageFormat()[0]; }
     }
     public UInt32 CurImageHeight
     {
-      get
-      {
-        UInt32 width, height, bitsPerPixel;
-        enUniColorCode code;
-        GetImageFormat(out width, out height, out code, out bitsPerPixel);
-        return height;
-      }
+      get { return GetImageFormat()[1]; }
     }
     public enUniColorCode CurColorCodeEn
     {
-      get
-      {
-        UInt32 width, height, bitsPerPixel;
-        enUniColorCode code;
-        GetImageFormat(out width, out height, out code, out bitsPerPixel);
-        return code;
-      }
+      get { return (enUniColorCode)GetImageFormat()[2]; }
     }
     public enUniDCamMode CurDcamMode
     {
@@ -235,7 +217,10 @@ namespace LorbeVan.UniControlNet
       return value;
     }
 
-    private unsafe void GetImageFormat(out UInt32 width, out UInt32 height, out enUniColorCode code, out UInt32 bitsPerPixel)
+    /// <summary>
+    /// Width, height, colour code and bits per pixel of the current format, in one driver call.
+    /// </summary>
+    private unsafe uint[] GetImageFormat()
     {
       uint w = 0, h = 0, c = 0, bpp = 0;
       uint status = (uint)Module1.UCC_GetCurrentImageFormat(m_SerialNumber, &w, &h, &c, &bpp);
@@ -243,10 +228,7 @@ namespace LorbeVan.UniControlNet
       {
         throw new UniControlException(m_SerialNumber, status);
       }
-      width = w;
-      height = h;
-      code = (enUniColorCode)c;
-      bitsPerPixel = bpp;
+      return new uint[] { w, h, c, bpp };
     }
 
     /// <summary>
@@ -256,10 +238,8 @@ namespace LorbeVan.UniControlNet
     {
       if (null == Image)
         throw new UniControlException(m_SerialNumber, "uninitialized image buffer");
-      UInt32 width, height, bitsPerPixel;
-      enUniColorCode code;
-      GetImageFormat(out width, out height, out code, out bitsPerPixel);
-      long size = (long)width * height * bitsPerPixel / 8;
+      uint[] format = GetImageFormat();
+      long size = (long)format[0] * format[1] * format[3] / 8;
       if (Image.Length < size)
       {
         throw new UniControlException(m_SerialNumber, "Image buffer too small: " + Image.Length.ToString() + " " + size.ToString());

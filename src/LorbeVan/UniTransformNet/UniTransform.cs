@@ -39,27 +39,7 @@ namespace LorbeVan.UniTransformNet
     /// </summary>
     public static void IRaw8CYGMToBGR_Bin(Bitmap Image, byte[] Buffer, enUniBayerPattern Pattern)
     {
-      int width = Image.Width;
-      int height = Image.Height;
-      byte[] raw = Deinterlace(Buffer, width, height);
-      string order = CellOrder[(int)Pattern];
-      byte[] bgr = new byte[width * height * 3];
-      for (int y = 0; y < height; y++)
-      {
-        for (int x = 0; x < width; x++)
-        {
-          int[] sum = new int[4];
-          int cellX = x & ~1, cellY = y & ~1;
-          for (int i = 0; i < 4; i++)
-          {
-            int sx = Math.Min(cellX + (i & 1), width - 1);
-            int sy = Math.Min(cellY + (i >> 1), height - 1);
-            sum[ColorIndex(order, sx, sy)] = raw[sy * width + sx];
-          }
-          ToBGR(bgr, (y * width + x) * 3, sum[0], sum[1], sum[2], sum[3]);
-        }
-      }
-      WriteBGR(Image, bgr);
+      Demosaic(Image, Buffer, Pattern, 0, 1);
     }
 
     /// <summary>
@@ -67,6 +47,15 @@ namespace LorbeVan.UniTransformNet
     /// averaged over its 3x3 neighbourhood (edges clamped), into a 24bpp BGR bitmap.
     /// </summary>
     public static void IRaw8CYGMToBGR_3x3(Bitmap Image, byte[] Buffer, enUniBayerPattern Pattern)
+    {
+      Demosaic(Image, Buffer, Pattern, -1, 1);
+    }
+
+    /// <summary>
+    /// Averages each colour's samples over the window [from, to] around the pixel, or around its
+    /// cell's top-left pixel when from is 0 (coordinates clamped to the image), into BGR.
+    /// </summary>
+    private static void Demosaic(Bitmap Image, byte[] Buffer, enUniBayerPattern Pattern, int from, int to)
     {
       int width = Image.Width;
       int height = Image.Height;
@@ -79,12 +68,13 @@ namespace LorbeVan.UniTransformNet
         {
           int[] sum = new int[4];
           int[] count = new int[4];
-          for (int dy = -1; dy <= 1; dy++)
+          int originX = from == 0 ? x & ~1 : x, originY = from == 0 ? y & ~1 : y;
+          for (int dy = from; dy <= to; dy++)
           {
-            for (int dx = -1; dx <= 1; dx++)
+            for (int dx = from; dx <= to; dx++)
             {
-              int sx = Math.Min(Math.Max(x + dx, 0), width - 1);
-              int sy = Math.Min(Math.Max(y + dy, 0), height - 1);
+              int sx = Math.Min(Math.Max(originX + dx, 0), width - 1);
+              int sy = Math.Min(Math.Max(originY + dy, 0), height - 1);
               int c = ColorIndex(order, sx, sy);
               sum[c] += raw[sy * width + sx];
               count[c]++;
