@@ -298,9 +298,9 @@ static int mirrored(const Camera *c, uint32_t addr, uint32_t *v)
     const Settings *s = &c->s;
     if (addr >= 0xF0F00800 && addr <= 0xF0F00834) {
         int i = (int)(addr - 0xF0F00800) / 4;
-        if (i == 12) /* trigger: mode 17..19, value 20, polarity 25, on 26, present 31 */
-            *v = (s->trig_mode & 7) << 17 | (s->trig_invert & 1) << 20 | s->trig_invert << 25 |
-                 (s->fstate[12] ? 1u : 0) << 26 | 1u << 31;
+        if (i == 12) /* trigger: mode 16..19, value 20, polarity 24, on 25, present 31 */
+            *v = (s->trig_mode & 0xF) << 16 | (s->trig_invert & 1) << 20 | s->trig_invert << 24 |
+                 (s->fstate[12] ? 1u : 0) << 25 | 1u << 31;
         else if (!present(c, i)) *v = 0;
         else *v = (s->fval[i] & 0xFFF) | (s->fstate[i] == 3) << 24 | (s->fstate[i] != 0) << 25 |
                   (s->fstate[i] == 2) << 26 | 1u << 31;

@@ -93,8 +93,8 @@ namespace LorbeVan.UniControlNet.Tests
         [Fact]
         public void Trigger_FieldsDoNotOverlap()
         {
-            // present, on, polarity, source 5 (21..23), value (20), mode 3 (17..19), param 0x123
-            var trigger = new CsrTrigger(0x86B70123u);
+            // present, on (25), polarity (24), source 5 (21..23), value (20), mode 3 (16..19), param 0x123
+            var trigger = new CsrTrigger(0x83B30123u);
             Assert.Equal(0x123u, trigger.Param);
             Assert.Equal(3u, trigger.Mode);
             Assert.Equal(5u, trigger.TriggerSource);

@@ -18,7 +18,7 @@ namespace LorbeVan.UniControlNet
     private const uint TimeOutStatus = 0x88000007u;
 
     /// <summary>
-    /// Camera model name, e.g. "LorbeVan Guppy F-080B".
+    /// Camera model name, e.g. "LorbeVan Guppy M640 FireWire mono".
     /// </summary>
     public unsafe string ModelName
     {

@@ -52,8 +52,7 @@ namespace LorbeVan.UniFoundationNet
         }
 
         /// <summary>
-        /// Bit 30. It is the same bit as the top bit of ShotCount, so setting this flag adds 32768
-        /// to the count that ShotCount reports.
+        /// Bit 30. It lies outside ShotCount's bits 0..15, so setting it leaves the count as it was.
         /// </summary>
         public bool MultiShot
         {

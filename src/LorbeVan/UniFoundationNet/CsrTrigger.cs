@@ -40,13 +40,13 @@ namespace LorbeVan.UniFoundationNet
 		}
 
 		/// <summary>
-		/// Reads the 3-bit field at bits 17..19, so the result is always 0..7.
+		/// Reads the 4-bit field at bits 16..19, so the result is always 0..15.
 		/// </summary>
 		public UInt32 Mode
 		{
 			get
 			{
-				uint val = (m_Value >> 17) & 0x7;
+				uint val = (m_Value >> 16) & 0xF;
 				return val;
 			}
 		}
@@ -81,20 +81,20 @@ namespace LorbeVan.UniFoundationNet
 
 
 		/// <summary>
-		/// Bit 26. The setter sets or clears only that bit.
+		/// Bit 25. The setter sets or clears only that bit.
 		/// </summary>
 		public Boolean OnOff
 		{
 			[return:MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				bool val = ( (1 == ((m_Value >> 26) & 0x1))? true : false);
+				bool val = ( (1 == ((m_Value >> 25) & 0x1))? true : false);
 				return val;
 			}
 			[param:MarshalAs(UnmanagedType.U1)]
 			set 
 			{				
-				const UInt32 bits = (1 << 26);
+				const UInt32 bits = (1 << 25);
 				if(value)
 				{
 					this.m_Value |= bits;
@@ -121,20 +121,20 @@ namespace LorbeVan.UniFoundationNet
 
 
 		/// <summary>
-		/// 0 = ActiveLow, 1 = ActiveHigh.
+		/// Bit 24: 0 = ActiveLow, 1 = ActiveHigh.
 		/// </summary>
 		public Boolean Polarity
 		{
 			[return:MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				bool val = ((1 == ((m_Value >> 25) & 0x1)) ? true : false);
+				bool val = ((1 == ((m_Value >> 24) & 0x1)) ? true : false);
 				return val;
 			}
 			[param:MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				UInt32 bits = (1 << 25);
+				UInt32 bits = (1 << 24);
 				if(value)
 				{
 					m_Value |= bits;
