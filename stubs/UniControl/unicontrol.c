@@ -463,11 +463,16 @@ static int open_camera(uint32_t serial, int card, int speed)
 int UCC_OpenCamera(uint32_t serial, int speed) { return open_camera(serial, -1, speed); }
 int UCC_OpenCameraEx(uint32_t serial, int card, int speed) { return open_camera(serial, card, speed); }
 
+static void close_camera(Camera *c)
+{
+    stop_stream(c, 1);
+    c->open = 0; c->readonly = 0; c->in_update = 0;
+}
+
 int UCC_CloseCamera(uint32_t serial)
 {
     LOCKED_OPEN(serial, c, 0);
-    stop_stream(c, 1);
-    c->open = 0; c->readonly = 0; c->in_update = 0;
+    close_camera(c);
     RETURN_UNLOCK(0);
 }
 
@@ -475,10 +480,7 @@ int UCC_CloseAllCameras(void)
 {
     pthread_mutex_lock(&g_lock);
     if (!g_init) RETURN_UNLOCK(E_NOT_INIT);
-    for (int i = 0; i < g_ncams; i++) {
-        stop_stream(&g_cams[i], 1);
-        g_cams[i].open = 0; g_cams[i].readonly = 0; g_cams[i].in_update = 0;
-    }
+    for (int i = 0; i < g_ncams; i++) close_camera(&g_cams[i]);
     RETURN_UNLOCK(0);
 }
 
