@@ -37,11 +37,11 @@ internal static class Program
     private static void Run()
     {
         // serial card interface ...: the card goes to bits 24..31 of the extra info, the
-        // interface to bits 14..15, and a GigE camera is marked reachable in bit 0.
+        // interface to bits 10..13, and a GigE camera is marked reachable in bit 0.
         string list = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cameras.txt");
         uint[] first = File.ReadLines(list).Where(line => line.Length > 0 && line[0] != '#')
             .Select(line => line.Split(' ').Take(3).Select(uint.Parse).ToArray()).First();
-        uint extra = first[1] << 24 | first[2] << 14 | (first[2] == 1 ? 1u : 0u);
+        uint extra = first[1] << 24 | first[2] << 10 | (first[2] == 1 ? 1u : 0u);
 
         var camera = new UniCamera(first[0], extra);
         camera.Open();

@@ -136,6 +136,7 @@ namespace LorbeVan.UniControlNet.Tests
         public void SetIPConfiguration_OnlyOnGigE()
         {
             UniControl.OnNodelistChangeHandler none = () => { };
+            UniControl.OnNodeListChanged -= none; // a stray remove must not undo the next add
             UniControl.OnNodeListChanged += none;
             try
             {
@@ -145,7 +146,9 @@ namespace LorbeVan.UniControlNet.Tests
                     IpAddress = IPAddress.Loopback,
                     SubnetMask = IPAddress.Parse("255.0.0.0"),
                 };
+                var watch = System.Diagnostics.Stopwatch.StartNew();
                 UniControl.SetIPConfiguration(GigE, config);
+                Assert.True(watch.ElapsedMilliseconds < 1000, "a subscriber skips the enumeration wait");
                 Refused(NotSupported, () => UniControl.SetIPConfiguration(Mono, config));
                 config.ConfigurationMode = (enUniIPConfigurationMode)3;
                 Refused(BadParameter, () => UniControl.SetIPConfiguration(GigE, config));

@@ -52,8 +52,8 @@ namespace LorbeVan.UniControlNet.Tests
         }
 
         [Theory]
-        [InlineData(0x0300C001u, 3u, true)]   // GigE, reachable bit set, card 3
-        [InlineData(0x00004000u, 0u, false)]  // GigE, reachable bit clear
+        [InlineData(0x03000401u, 3u, true)]   // GigE (bits 10..13), reachable bit set, card 3
+        [InlineData(0x00000400u, 0u, false)]  // GigE, reachable bit clear
         [InlineData(0x02000000u, 2u, true)]   // FireWire is always reachable
         public void Constructor_DecodesCardAndReachability(uint extra, uint card, bool reachable)
         {

@@ -182,7 +182,7 @@ namespace LorbeVan.UniControlNet
       m_ExtraInfo    = Extra;
       m_inputControls = null;
       //Interface Type                  = xxxx xxxx xxxx xxxx xxXX XXxx xxxx xxxx
-      m_interfaceType = (enUniInterfaceType)(int)((Extra >> 14) & 0x3);
+      m_interfaceType = (enUniInterfaceType)(int)((Extra >> 10) & 0xF);
       // Only GigE cameras carry a reachability flag, in bit 0 of the extra info; every other
       // interface is treated as always reachable.
       if (m_interfaceType == enUniInterfaceType.GigE)

@@ -80,10 +80,13 @@ namespace LorbeVan.UniControlNet
 			}
 			remove
 			{
-				// The count goes down even when the handler was never added. Unsigned wrap from 0
-				// makes it very large, and that skips the wait.
-				m_nodeListChangedHandlerCount = m_nodeListChangedHandlerCount - 1u;
+				// The count goes down only when the handler was there to be removed.
+				OnNodelistChangeHandler before = m_onNodeListChanged;
 				InternalOnNodeListChanged -= value;
+				if (before != m_onNodeListChanged)
+				{
+					m_nodeListChangedHandlerCount = m_nodeListChangedHandlerCount - 1u;
+				}
 			}
 		}
 

@@ -446,7 +446,8 @@ namespace LorbeVan.UniFoundationNet
 	}
 
 	/// <summary>
-	/// The bus a camera is attached to; Last lies outside the two bits of the extra info.
+	/// The bus a camera is attached to, in bits 10..13 of the extra info; Last marks a camera
+	/// made without that info.
 	/// </summary>
 	public enum enUniInterfaceType
 	{
