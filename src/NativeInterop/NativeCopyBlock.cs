@@ -9,9 +9,9 @@ namespace NativeInterop
 	internal struct NativeCopyBlock
 	{
 		[SpecialName]
-		public unsafe static void CopyFrom(NativeCopyBlock *a, NativeCopyBlock *b)
+		public unsafe static void CopyFrom(NativeCopyBlock* target, NativeCopyBlock* source)
 		{
-			Module1.sg(a, b);
+			NativeMethods.Copy(target, source);
 		}
 	}
 }

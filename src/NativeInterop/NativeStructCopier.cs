@@ -9,12 +9,12 @@ namespace NativeInterop
 	internal struct NativeStructCopier
 	{
 		/// <summary>
-		/// Copies the native value by calling Module1.ul with the target pointer first.
+		/// Copies the native value of source into target.
 		/// </summary>
 		[SpecialName]
 		public unsafe static void CopyValue(NativeStructCopier* target, NativeStructCopier* source)
 		{
-			Module1.ul(target, source);
+			NativeMethods.Copy(target, source);
 		}
 	}
 }

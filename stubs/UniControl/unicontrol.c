@@ -2,7 +2,7 @@
  * Stand-in for the UniControl camera driver and the cameras it drives.
  *
  * This machine has neither the driver nor the cameras, so this small library plays both:
- * it implements exactly the functions that src/Module1.cs declares, keeps each camera's
+ * it implements exactly the functions that src/NativeMethods.cs declares, keeps each camera's
  * state (registers, features, format, pins, trigger, serial IO, profiles, ...) and computes
  * the frames it delivers. It is not the real driver and talks to no hardware.
  *

@@ -36,7 +36,7 @@ namespace LorbeVan.UniControlNet
 				}
 				uint mode = 0u;
 				uint polarity = 0u;
-				uint status = (uint)Module1.UCC_InputPin_Get(m_cameraSerialNumber, (uint)index, &mode, &polarity);
+				uint status = (uint)NativeMethods.UCC_InputPin_Get(m_cameraSerialNumber, (uint)index, &mode, &polarity);
 				if (0u != status)
 				{
 					throw new UniControlException(m_cameraSerialNumber, status);
@@ -60,7 +60,7 @@ namespace LorbeVan.UniControlNet
 					num = 1;
 				}
 				// Polarity is passed as 1 or 0, and the index becomes the pin number.
-				uint num2 = (uint)Module1.UCC_InputPin_Set(m_cameraSerialNumber, (uint)index, (uint)value.InputMode, (uint)num);
+				uint num2 = (uint)NativeMethods.UCC_InputPin_Set(m_cameraSerialNumber, (uint)index, (uint)value.InputMode, (uint)num);
 				// A nonzero result is a native error code and is rethrown together with this camera's
 				// serial number.
 				if (0u != num2)

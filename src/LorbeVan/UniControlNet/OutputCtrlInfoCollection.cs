@@ -37,7 +37,7 @@ namespace LorbeVan.UniControlNet
 				uint mode = 0u;
 				uint polarity = 0u;
 				uint state = 0u;
-				uint status = (uint)Module1.UCC_OutputPin_Get(m_cameraSerialNumber, (uint)index, &mode, &polarity, &state);
+				uint status = (uint)NativeMethods.UCC_OutputPin_Get(m_cameraSerialNumber, (uint)index, &mode, &polarity, &state);
 				if (0u != status)
 				{
 					throw new UniControlException(m_cameraSerialNumber, status);
@@ -67,7 +67,7 @@ namespace LorbeVan.UniControlNet
 					num2 = 1;
 				}
 				// Polarity and State are each passed as 1 or 0, after the output mode.
-				uint num3 = (uint)Module1.UCC_OutputPin_Set(m_cameraSerialNumber, (uint)index, (uint)value.OutputMode, (uint)num, (uint)num2);
+				uint num3 = (uint)NativeMethods.UCC_OutputPin_Set(m_cameraSerialNumber, (uint)index, (uint)value.OutputMode, (uint)num, (uint)num2);
 				// A nonzero result is a native error code and is rethrown together with this camera's
 				// serial number.
 				if (0u != num3)

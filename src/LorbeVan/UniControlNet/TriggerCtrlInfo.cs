@@ -90,7 +90,7 @@ namespace LorbeVan.UniControlNet
 					num4 = 1;
 				}
 				// The native argument order is mode, then active, then invert.
-				num3 = unchecked((uint)Module1.UCC_Trigger_Set(m_cameraSerialNumber, Mode, (uint)num4, (uint)num2));
+				num3 = unchecked((uint)NativeMethods.UCC_Trigger_Set(m_cameraSerialNumber, Mode, (uint)num4, (uint)num2));
 			}
 			// A nonzero result is rethrown as an exception carrying the camera serial number.
 			if (0u != num3)
@@ -108,7 +108,7 @@ namespace LorbeVan.UniControlNet
 			uint active = 0u;
 			uint invert = 0u;
 			uint value = 0u;
-			uint num = (uint)Module1.UCC_Trigger_Get(m_cameraSerialNumber, &mode, &active, &invert, &value);
+			uint num = (uint)NativeMethods.UCC_Trigger_Get(m_cameraSerialNumber, &mode, &active, &invert, &value);
 			if (0u != num)
 			{
 				throw new UniControlException(m_cameraSerialNumber, num);

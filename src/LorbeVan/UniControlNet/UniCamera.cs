@@ -306,10 +306,10 @@ namespace LorbeVan.UniControlNet
     {
       // Feature 816 is set to 0 before opening and to 1 in the read-only openers, so it must be
       // written before the open call for the chosen mode to apply.
-      Module1.UCC_SetFeatureStatus(m_SerialNumber, 816u, 0u);
+      NativeMethods.UCC_SetFeatureStatus(m_SerialNumber, 816u, 0u);
       // The card index is taken from the top byte of the extra info, the same value CardNumber
       // returns; e.g. 0x02000000 gives card 2.
-      uint status = (uint)Module1.UCC_OpenCameraEx(m_SerialNumber, (int)((m_ExtraInfo >> 24) & 0xff), (int)SpeedLimit);
+      uint status = (uint)NativeMethods.UCC_OpenCameraEx(m_SerialNumber, (int)((m_ExtraInfo >> 24) & 0xff), (int)SpeedLimit);
       if (0 != status)
       {
         throw new UniControlException(m_SerialNumber, status);
@@ -320,10 +320,10 @@ namespace LorbeVan.UniControlNet
     /// </summary>
     public void Open()
     {
-      Module1.UCC_SetFeatureStatus(m_SerialNumber, 816u, 0u);
+      NativeMethods.UCC_SetFeatureStatus(m_SerialNumber, 816u, 0u);
       // A speed limit of -1 is what the parameterless overloads pass to request automatic speed
       // selection.
-      uint status = (uint)Module1.UCC_OpenCameraEx(m_SerialNumber, (int)((m_ExtraInfo >> 24) & 0xff), -1);
+      uint status = (uint)NativeMethods.UCC_OpenCameraEx(m_SerialNumber, (int)((m_ExtraInfo >> 24) & 0xff), -1);
       if (0 != status)
       {
         throw new UniControlException(m_SerialNumber, status);
@@ -338,10 +338,10 @@ namespace LorbeVan.UniControlNet
       // follow the new camera even if the open then throws.
       m_SerialNumber = SerialNumber;
 
-      Module1.UCC_SetFeatureStatus(m_SerialNumber, 816u, 0u);
+      NativeMethods.UCC_SetFeatureStatus(m_SerialNumber, 816u, 0u);
 
       // This overload does not pass a card index, unlike Open, which takes it from ExtraInfo.
-      uint status = (uint)Module1.UCC_OpenCamera(SerialNumber, (int)SpeedLimit);
+      uint status = (uint)NativeMethods.UCC_OpenCamera(SerialNumber, (int)SpeedLimit);
       if (0 != status)
       {
         throw new UniControlException(SerialNumber, status);
@@ -354,9 +354,9 @@ namespace LorbeVan.UniControlNet
     {
       m_SerialNumber = SerialNumber;
 
-      Module1.UCC_SetFeatureStatus(m_SerialNumber, 816u, 0u);
+      NativeMethods.UCC_SetFeatureStatus(m_SerialNumber, 816u, 0u);
 
-      uint status = (uint)Module1.UCC_OpenCamera(SerialNumber, -1);
+      uint status = (uint)NativeMethods.UCC_OpenCamera(SerialNumber, -1);
       if (0 != status)
       throw new UniControlException(SerialNumber, status);
     }
@@ -369,9 +369,9 @@ namespace LorbeVan.UniControlNet
     /// </summary>
     public void OpenReadOnly()
     {
-      Module1.UCC_SetFeatureStatus(m_SerialNumber, 816u, 1u);
+      NativeMethods.UCC_SetFeatureStatus(m_SerialNumber, 816u, 1u);
 
-      uint status = (uint)Module1.UCC_OpenCameraEx(m_SerialNumber, (int)((m_ExtraInfo >> 24) & 0xff), -1);
+      uint status = (uint)NativeMethods.UCC_OpenCameraEx(m_SerialNumber, (int)((m_ExtraInfo >> 24) & 0xff), -1);
       if (0 != status)
       {
         throw new UniControlException(m_SerialNumber, status);
@@ -384,9 +384,9 @@ namespace LorbeVan.UniControlNet
     {
       m_SerialNumber = SerialNumber;
 
-      Module1.UCC_SetFeatureStatus(m_SerialNumber, 816u, 1u);
+      NativeMethods.UCC_SetFeatureStatus(m_SerialNumber, 816u, 1u);
 
-      uint status = (uint)Module1.UCC_OpenCamera(m_SerialNumber, (int)SpeedLimit);
+      uint status = (uint)NativeMethods.UCC_OpenCamera(m_SerialNumber, (int)SpeedLimit);
       if (0 != status)
       {
         throw new UniControlException(m_SerialNumber, status);
@@ -399,9 +399,9 @@ namespace LorbeVan.UniControlNet
     {
       m_SerialNumber = SerialNumber;
 
-      Module1.UCC_SetFeatureStatus(m_SerialNumber, 816u, 1u);
+      NativeMethods.UCC_SetFeatureStatus(m_SerialNumber, 816u, 1u);
 
-      uint status = (uint)Module1.UCC_OpenCamera(m_SerialNumber, -1);
+      uint status = (uint)NativeMethods.UCC_OpenCamera(m_SerialNumber, -1);
       if (0 != status)
       {
         throw new UniControlException(m_SerialNumber, status);
@@ -413,7 +413,7 @@ namespace LorbeVan.UniControlNet
     /// </summary>
     public void Close()
     {
-      uint status = (uint)Module1.UCC_CloseCamera(m_SerialNumber);
+      uint status = (uint)NativeMethods.UCC_CloseCamera(m_SerialNumber);
 
       if ( 0 != status )
       {
@@ -444,7 +444,7 @@ namespace LorbeVan.UniControlNet
     /// </summary>
     public void PrepareFixedGrab( UInt32 DCamFormat, UInt32 DCamMode, enUniFrameRate Fps )
     {
-      uint status = (uint)Module1.UCC_PrepareFixedGrab(m_SerialNumber, DCamFormat, DCamMode, (uint)Fps);
+      uint status = (uint)NativeMethods.UCC_PrepareFixedGrab(m_SerialNumber, DCamFormat, DCamMode, (uint)Fps);
       if (0 != status)
       {
         throw new UniControlException(m_SerialNumber, status);
@@ -554,10 +554,10 @@ namespace LorbeVan.UniControlNet
           throw new UniControlException(m_SerialNumber, "BitmapData with negative Stride is not supported.");
         }
         if (Image.PixelFormat == PixelFormat.Format24bppRgb)
-          status = (uint)Module1.UCC_GrabBitmap24Image(m_SerialNumber, (Byte*)Ptr.ToPointer(), TimeOut, 0);
+          status = (uint)NativeMethods.UCC_GrabBitmap24Image(m_SerialNumber, (Byte*)Ptr.ToPointer(), TimeOut, 0);
         else
           if (Image.PixelFormat == PixelFormat.Format8bppIndexed)
-            status = (uint)Module1.UCC_GrabBitmap8Image(m_SerialNumber, (Byte*)Ptr.ToPointer(), TimeOut, 0);
+            status = (uint)NativeMethods.UCC_GrabBitmap8Image(m_SerialNumber, (Byte*)Ptr.ToPointer(), TimeOut, 0);
           else
             status = 0x88000012u;
         // The bits are unlocked before the status is checked, so the bitmap stays usable if the
@@ -574,7 +574,7 @@ namespace LorbeVan.UniControlNet
     /// </summary>
     public void GrabStart( UInt32 TimeOut )
     {
-      uint status = (uint)Module1.UCC_GrabStart(m_SerialNumber, TimeOut);
+      uint status = (uint)NativeMethods.UCC_GrabStart(m_SerialNumber, TimeOut);
       if (0 != status)
       {
         throw new UniControlException(m_SerialNumber, status);
@@ -586,7 +586,7 @@ namespace LorbeVan.UniControlNet
     /// </summary>
     public void GrabStop( enUniStopOption Option )
     {
-      uint status = (uint)Module1.UCC_GrabStop(m_SerialNumber, (uint)Option);
+      uint status = (uint)NativeMethods.UCC_GrabStop(m_SerialNumber, (uint)Option);
       if (0 != status)
       {
         throw new UniControlException(m_SerialNumber, status);
@@ -598,7 +598,7 @@ namespace LorbeVan.UniControlNet
     /// </summary>
     public void MultiShotStart( UInt32 GrabCount )
     {
-      uint status = (uint)Module1.UCC_MultiShotStart(m_SerialNumber, GrabCount);
+      uint status = (uint)NativeMethods.UCC_MultiShotStart(m_SerialNumber, GrabCount);
       if (0 != status)
       {
         throw new UniControlException(m_SerialNumber, status);
@@ -609,7 +609,7 @@ namespace LorbeVan.UniControlNet
     /// </summary>
     public void MultiShotStop()
     {
-      uint status = (uint)Module1.UCC_MultiShotStop(m_SerialNumber);
+      uint status = (uint)NativeMethods.UCC_MultiShotStop(m_SerialNumber);
       if (0 != status)
       {
         throw new UniControlException(m_SerialNumber, status);
@@ -638,7 +638,7 @@ namespace LorbeVan.UniControlNet
     /// </summary>
     public void SetRegister(enUniCsr Address, uint Value)
     {
-      uint status = (uint)Module1.UCC_SetRegister(m_SerialNumber, (UInt32)Address, Value);
+      uint status = (uint)NativeMethods.UCC_SetRegister(m_SerialNumber, (UInt32)Address, Value);
       if (0 != status)
       {
         throw new UniControlException(m_SerialNumber, status);
@@ -649,7 +649,7 @@ namespace LorbeVan.UniControlNet
     /// </summary>
     public void SetRegister(uint Address, uint Value)
     {
-      uint status = (uint)Module1.UCC_SetRegister(m_SerialNumber, (UInt32)Address, Value);
+      uint status = (uint)NativeMethods.UCC_SetRegister(m_SerialNumber, (UInt32)Address, Value);
       if (0 != status)
       {
         throw new UniControlException(m_SerialNumber, status);
@@ -660,7 +660,7 @@ namespace LorbeVan.UniControlNet
     public bool HasFeature( enUniFeature Feature )
     {
       uint status = 0;
-      status = (uint) Module1.UCC_HasFeature(m_SerialNumber, (uint)Feature );
+      status = (uint) NativeMethods.UCC_HasFeature(m_SerialNumber, (uint)Feature );
       bool result;
       if ( 0 == status )
       {
@@ -685,7 +685,7 @@ namespace LorbeVan.UniControlNet
     public bool HasFeatureStatus(enUniFeature Feature, enUniFeatureState State)
     {
       uint status = 0;
-      status = (uint)Module1.UCC_HasFeatureStatus(m_SerialNumber, (uint)Feature, (UInt32) State);
+      status = (uint)NativeMethods.UCC_HasFeatureStatus(m_SerialNumber, (uint)Feature, (UInt32) State);
 
       bool result;
       if ( 0 == status )
@@ -710,7 +710,7 @@ namespace LorbeVan.UniControlNet
     public void SetFeatureStatus(enUniFeature Feature, enUniFeatureState State)
     {
       uint status = 0;
-      status = (uint)Module1.UCC_SetFeatureStatus(m_SerialNumber, (uint)Feature, (UInt32)State);
+      status = (uint)NativeMethods.UCC_SetFeatureStatus(m_SerialNumber, (uint)Feature, (UInt32)State);
       if (0 != status)
       {
         throw new UniControlException(m_SerialNumber, status);
@@ -721,7 +721,7 @@ namespace LorbeVan.UniControlNet
     public void SetFeatureValue( enUniFeature Feature, UInt32 Value )
     {
       uint status = 0;
-      status = (uint)Module1.UCC_SetFeatureValue(m_SerialNumber, (uint)Feature , Value);
+      status = (uint)NativeMethods.UCC_SetFeatureValue(m_SerialNumber, (uint)Feature , Value);
       if (0 != status)
       {
         throw new UniControlException(m_SerialNumber, status);
@@ -733,7 +733,7 @@ namespace LorbeVan.UniControlNet
       get { 
         // Passing null for every output only probes whether LUT info exists; 0x88000013 means no
         // LUT, and any other error throws.
-        UInt32 status = (uint)Module1.UCC_Lut_GetInfo(m_SerialNumber, null, null, null, null );
+        UInt32 status = (uint)NativeMethods.UCC_Lut_GetInfo(m_SerialNumber, null, null, null, null );
         bool result;
         if (0x88000013u == status )
         {
@@ -766,7 +766,7 @@ namespace LorbeVan.UniControlNet
       // once and runs the build on a new thread; the outcome arrives through OnAsyncReady.
       if (Blocking)
       {
-        uint status = (uint) Module1.UCC_Shading_Build(m_SerialNumber, FrameCount, 1);
+        uint status = (uint) NativeMethods.UCC_Shading_Build(m_SerialNumber, FrameCount, 1);
         if ( 0 != status)
         {
           throw new UniControlException(m_SerialNumber, status);
@@ -811,7 +811,7 @@ namespace LorbeVan.UniControlNet
       srcRect = new Rectangle(0, 0, Image.Width, Image.Height);
       b = Image.LockBits(srcRect, ImageLockMode.ReadOnly, Image.PixelFormat);
       IntPtr Ptr = b.Scan0;
-      status = (uint)Module1.UCC_Shading_Upload(m_SerialNumber, (Byte*)Ptr.ToPointer(), TotalImageSize);
+      status = (uint)NativeMethods.UCC_Shading_Upload(m_SerialNumber, (Byte*)Ptr.ToPointer(), TotalImageSize);
       // The bits are unlocked before the status check so that a failed upload does not leave the
       // bitmap locked. The Blocking argument is not used.
       Image.UnlockBits(b);
@@ -830,7 +830,7 @@ namespace LorbeVan.UniControlNet
     {
       set
       {
-        int Status = Module1.UCC_SetStreamSpeed(m_SerialNumber, (UInt32)value);
+        int Status = NativeMethods.UCC_SetStreamSpeed(m_SerialNumber, (UInt32)value);
         if (0 != Status)
         {
           throw new UniControlException(m_SerialNumber, (UInt32)Status);
@@ -845,7 +845,7 @@ namespace LorbeVan.UniControlNet
     {
       set 
       {
-        int Status = Module1.UCC_SetDataBitRate(m_SerialNumber, (UInt32)value);
+        int Status = NativeMethods.UCC_SetDataBitRate(m_SerialNumber, (UInt32)value);
         if (0 != Status)
         {
           throw new UniControlException(m_SerialNumber, (UInt32)Status);
@@ -860,7 +860,7 @@ namespace LorbeVan.UniControlNet
     {
         set
         {
-            UInt32 status = (uint)Module1.UCC_TestImage_Set(m_SerialNumber, value );
+            UInt32 status = (uint)NativeMethods.UCC_TestImage_Set(m_SerialNumber, value );
             if (0 != status)
             {
                 throw new UniControlException(m_SerialNumber, status);
@@ -929,7 +929,7 @@ namespace LorbeVan.UniControlNet
     {
       set 
       {
-        int Status = Module1.UCC_SerialIO_SetConfig(m_SerialNumber, (UInt32)value.BaudRate, (UInt32)value.CharType, (UInt32)value.Parity, (UInt32)value.StopBits, (UInt32)value.Mode);
+        int Status = NativeMethods.UCC_SerialIO_SetConfig(m_SerialNumber, (UInt32)value.BaudRate, (UInt32)value.CharType, (UInt32)value.Parity, (UInt32)value.StopBits, (UInt32)value.Mode);
         if (0 != Status)
         {
           throw new UniControlException(m_SerialNumber, (UInt32)Status);
@@ -947,7 +947,7 @@ namespace LorbeVan.UniControlNet
         // The single-field setters fill the other fields with fixed values (baud 11, char type
         // UInt32.MaxValue, parity 3, stop bits 3, mode 4). These are passed as unchanged markers
         // for the driver.
-        int Status = Module1.UCC_SerialIO_SetConfig(m_SerialNumber, (UInt32)value, UInt32.MaxValue, 3u, 3u, 4u );
+        int Status = NativeMethods.UCC_SerialIO_SetConfig(m_SerialNumber, (UInt32)value, UInt32.MaxValue, 3u, 3u, 4u );
         if (0 != Status)
         {
           throw new UniControlException(m_SerialNumber, (UInt32)Status);
@@ -962,7 +962,7 @@ namespace LorbeVan.UniControlNet
     {
       set
       {
-        int Status = Module1.UCC_SerialIO_SetConfig(m_SerialNumber, 11u, (UInt32)value, 3u, 3u, 4u);
+        int Status = NativeMethods.UCC_SerialIO_SetConfig(m_SerialNumber, 11u, (UInt32)value, 3u, 3u, 4u);
         if (0 != Status)
         {
           throw new UniControlException(m_SerialNumber, (UInt32)Status);
@@ -977,7 +977,7 @@ namespace LorbeVan.UniControlNet
     {
       set
       {
-        int Status = Module1.UCC_SerialIO_SetConfig(m_SerialNumber, 11u, UInt32.MaxValue, (UInt32)value, 3u, 4u);
+        int Status = NativeMethods.UCC_SerialIO_SetConfig(m_SerialNumber, 11u, UInt32.MaxValue, (UInt32)value, 3u, 4u);
         if (0 != Status)
         {
           throw new UniControlException(m_SerialNumber, (UInt32)Status);
@@ -992,7 +992,7 @@ namespace LorbeVan.UniControlNet
     {
       set
       {
-        int Status = Module1.UCC_SerialIO_SetConfig(m_SerialNumber, 11u, UInt32.MaxValue, 3u, (UInt32)value, 4u);
+        int Status = NativeMethods.UCC_SerialIO_SetConfig(m_SerialNumber, 11u, UInt32.MaxValue, 3u, (UInt32)value, 4u);
         if (0 != Status)
         {
           throw new UniControlException(m_SerialNumber, (UInt32)Status);
@@ -1007,7 +1007,7 @@ namespace LorbeVan.UniControlNet
     {
       set
       {
-        int Status = Module1.UCC_SerialIO_SetConfig(m_SerialNumber, 11u, UInt32.MaxValue, 3u, 3u, (UInt32)value);
+        int Status = NativeMethods.UCC_SerialIO_SetConfig(m_SerialNumber, 11u, UInt32.MaxValue, 3u, 3u, (UInt32)value);
         if (0 != Status)
         {
           throw new UniControlException(m_SerialNumber, (UInt32)Status);
@@ -1023,7 +1023,7 @@ namespace LorbeVan.UniControlNet
     {
       set
       {
-        int Status = Module1.UCC_AutoFunctionAOI_Set(m_SerialNumber, (UInt32)value.FeatureState, value.Aoi.Left, value.Aoi.Top, value.Aoi.Width, value.Aoi.Height);
+        int Status = NativeMethods.UCC_AutoFunctionAOI_Set(m_SerialNumber, (UInt32)value.FeatureState, value.Aoi.Left, value.Aoi.Top, value.Aoi.Width, value.Aoi.Height);
         if (0 != Status)
         {
           throw new UniControlException(m_SerialNumber, (UInt32)Status);
@@ -1035,7 +1035,7 @@ namespace LorbeVan.UniControlNet
     /// </summary>
     public void UserProfile_Load(uint ProfileID)
     {
-      int Status = Module1.UCC_UserProfile_Load(m_SerialNumber, ProfileID);
+      int Status = NativeMethods.UCC_UserProfile_Load(m_SerialNumber, ProfileID);
       if (0 != Status)
       {
         throw new UniControlException(m_SerialNumber, (UInt32)Status);
@@ -1046,7 +1046,7 @@ namespace LorbeVan.UniControlNet
     /// </summary>
     public void UserProfile_Save(uint ProfileID)
     {
-      int Status = Module1.UCC_UserProfile_Save(m_SerialNumber, ProfileID);
+      int Status = NativeMethods.UCC_UserProfile_Save(m_SerialNumber, ProfileID);
       if (0 != Status)
       {
         throw new UniControlException(m_SerialNumber, (UInt32)Status);
@@ -1057,7 +1057,7 @@ namespace LorbeVan.UniControlNet
     /// </summary>
     public void UserProfile_SetDefault(uint ProfileID)
     {
-      int Status = Module1.UCC_UserProfile_SetDefault(m_SerialNumber, ProfileID);
+      int Status = NativeMethods.UCC_UserProfile_SetDefault(m_SerialNumber, ProfileID);
       if (0 != Status)
       {
         throw new UniControlException(m_SerialNumber, (UInt32)Status);
@@ -1074,7 +1074,7 @@ namespace LorbeVan.UniControlNet
     {
       // Parameter changes are held back from the time this is called until ParameterUpdateEnd
       // applies them.
-      int Status = Module1.UCC_ParamUpdate_Begin(m_SerialNumber);
+      int Status = NativeMethods.UCC_ParamUpdate_Begin(m_SerialNumber);
       if (0 != Status)
       {
         throw new UniControlException(m_SerialNumber, (UInt32)Status);
@@ -1085,7 +1085,7 @@ namespace LorbeVan.UniControlNet
     /// </summary>
     public void ParameterUpdateEnd()
     {
-      int Status = Module1.UCC_ParamUpdate_Apply(m_SerialNumber);
+      int Status = NativeMethods.UCC_ParamUpdate_Apply(m_SerialNumber);
       if (0 != Status)
       {
         throw new UniControlException(m_SerialNumber, (UInt32)Status);

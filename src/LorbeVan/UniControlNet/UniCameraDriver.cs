@@ -28,7 +28,7 @@ namespace LorbeVan.UniControlNet
         uint status;
         fixed (byte* p = text)
         {
-          status = (uint)Module1.UCC_GetCameraInfoString(m_SerialNumber, (uint)enUniCameraInfo.Model, p, (uint)text.Length);
+          status = (uint)NativeMethods.UCC_GetCameraInfoString(m_SerialNumber, (uint)enUniCameraInfo.Model, p, (uint)text.Length);
         }
         if (0 != status)
         {
@@ -82,7 +82,7 @@ namespace LorbeVan.UniControlNet
     public unsafe uint GetRegister(uint Address)
     {
       uint value = 0;
-      uint status = (uint)Module1.UCC_GetRegister(m_SerialNumber, Address, &value);
+      uint status = (uint)NativeMethods.UCC_GetRegister(m_SerialNumber, Address, &value);
       if (0 != status)
       {
         throw new UniControlException(m_SerialNumber, status);
@@ -98,7 +98,7 @@ namespace LorbeVan.UniControlNet
       uint status;
       fixed (byte* p = Image)
       {
-        status = (uint)Module1.UCC_GrabImage(m_SerialNumber, p, TimeOut, 0);
+        status = (uint)NativeMethods.UCC_GrabImage(m_SerialNumber, p, TimeOut, 0);
       }
       if (0 != status)
       {
@@ -116,7 +116,7 @@ namespace LorbeVan.UniControlNet
       uint status;
       fixed (byte* p = Image)
       {
-        status = (uint)Module1.UCC_GetNativeImageEx(m_SerialNumber, p, &code, &bitsPerPixel, &bayer, &count, TimeOut, 0);
+        status = (uint)NativeMethods.UCC_GetNativeImageEx(m_SerialNumber, p, &code, &bitsPerPixel, &bayer, &count, TimeOut, 0);
       }
       if (0 != status)
       {
@@ -151,9 +151,9 @@ namespace LorbeVan.UniControlNet
       uint count = 0;
       uint status;
       if (Image.PixelFormat == PixelFormat.Format24bppRgb)
-        status = (uint)Module1.UCC_GetBitmap24Image(m_SerialNumber, (Byte*)data.Scan0.ToPointer(), &count, TimeOut, 0);
+        status = (uint)NativeMethods.UCC_GetBitmap24Image(m_SerialNumber, (Byte*)data.Scan0.ToPointer(), &count, TimeOut, 0);
       else if (Image.PixelFormat == PixelFormat.Format8bppIndexed)
-        status = (uint)Module1.UCC_GetBitmap8Image(m_SerialNumber, (Byte*)data.Scan0.ToPointer(), &count, TimeOut, 0);
+        status = (uint)NativeMethods.UCC_GetBitmap8Image(m_SerialNumber, (Byte*)data.Scan0.ToPointer(), &count, TimeOut, 0);
       else
         status = 0x88000012u;
       Image.UnlockBits(data);
@@ -169,7 +169,7 @@ namespace LorbeVan.UniControlNet
       get
       {
         uint size = 0;
-        uint status = (uint)Module1.UCC_Shading_GetInfo(m_SerialNumber, &size);
+        uint status = (uint)NativeMethods.UCC_Shading_GetInfo(m_SerialNumber, &size);
         if (0 != status)
         {
           throw new UniControlException(m_SerialNumber, status);
@@ -182,7 +182,7 @@ namespace LorbeVan.UniControlNet
     /// </summary>
     private void ShadingBuildAsync(object FrameCount)
     {
-      uint status = (uint)Module1.UCC_Shading_Build(m_SerialNumber, (UInt32)FrameCount, 1);
+      uint status = (uint)NativeMethods.UCC_Shading_Build(m_SerialNumber, (UInt32)FrameCount, 1);
       AsyncResult result = AsyncResult.Ok;
       if (TimeOutStatus == status)
       {
@@ -199,7 +199,7 @@ namespace LorbeVan.UniControlNet
     /// </summary>
     public void LutLoadFromCSV(String path, UInt32 lutNumber, UInt32 csvColumn)
     {
-      uint status = (uint)Module1.UCC_Lut_LoadFromCsv(m_SerialNumber, path, lutNumber, csvColumn);
+      uint status = (uint)NativeMethods.UCC_Lut_LoadFromCsv(m_SerialNumber, path, lutNumber, csvColumn);
       if (0 != status)
       {
         throw new UniControlException(m_SerialNumber, status);
@@ -209,7 +209,7 @@ namespace LorbeVan.UniControlNet
     private unsafe uint GetCameraInfo(enUniCameraInfo info)
     {
       uint value = 0;
-      uint status = (uint)Module1.UCC_GetCameraInfo(m_SerialNumber, (uint)info, &value);
+      uint status = (uint)NativeMethods.UCC_GetCameraInfo(m_SerialNumber, (uint)info, &value);
       if (0 != status)
       {
         throw new UniControlException(m_SerialNumber, status);
@@ -223,7 +223,7 @@ namespace LorbeVan.UniControlNet
     private unsafe uint[] GetImageFormat()
     {
       uint w = 0, h = 0, c = 0, bpp = 0;
-      uint status = (uint)Module1.UCC_GetCurrentImageFormat(m_SerialNumber, &w, &h, &c, &bpp);
+      uint status = (uint)NativeMethods.UCC_GetCurrentImageFormat(m_SerialNumber, &w, &h, &c, &bpp);
       if (0 != status)
       {
         throw new UniControlException(m_SerialNumber, status);

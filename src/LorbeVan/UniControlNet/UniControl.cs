@@ -65,7 +65,7 @@ namespace LorbeVan.UniControlNet
 		/// The callback handed to the driver, kept here so it is not collected while the driver
 		/// holds it.
 		/// </summary>
-		private static Module1.NotificationCallback m_notificationCallback;
+		private static NativeMethods.NotificationCallback m_notificationCallback;
 
 		/// <summary>
 		/// The handler count is kept next to the delegate so WaitForInitialEnumeration can tell
@@ -310,19 +310,19 @@ namespace LorbeVan.UniControlNet
 		/// </summary>
 		public unsafe static void Init(enUniControlInit Mode)
 		{
-			uint num = (uint)Module1.UCC_Init();
+			uint num = (uint)NativeMethods.UCC_Init();
 			if (0u != num)
 			{
 				throw new UniControlException(0u, num);
 			}
 			if (first_time)
 			{
-				m_notificationCallback = new Module1.NotificationCallback(OnNotification);
+				m_notificationCallback = new NativeMethods.NotificationCallback(OnNotification);
 				first_time = false;
 			}
 			if (m_EventData != null)
 			{
-				Module1.ty(m_EventData, 1u);
+				NativeMethods.DeleteEventData(m_EventData, 1u);
 				m_EventData = null;
 			}
 			uint mask = (1u << (int)UniEventType.NodeListChanged) | (1u << (int)UniEventType.BusReset) | (1u << (int)UniEventType.FrameReady) | (1u << (int)UniEventType.FrameDropped) | (1u << (int)UniEventType.FrameError);
@@ -334,7 +334,7 @@ namespace LorbeVan.UniControlNet
 			*eventData = default(EventData);
 			eventData->EventMask = mask;
 			eventData->Callback = Marshal.GetFunctionPointerForDelegate(m_notificationCallback);
-			num = (uint)Module1.UCC_RegisterNotification(eventData);
+			num = (uint)NativeMethods.UCC_RegisterNotification(eventData);
 			if (0u != num)
 			{
 				Marshal.FreeHGlobal((IntPtr)eventData);
@@ -359,10 +359,10 @@ namespace LorbeVan.UniControlNet
 			void* returnValue = null;
 			if (ptr != null)
 			{
-				returnValue = Module1.ty(ptr, 1u);
+				returnValue = NativeMethods.DeleteEventData(ptr, 1u);
 			}
 			m_EventData = null;
-			num = (uint)Module1.UCC_Release();
+			num = (uint)NativeMethods.UCC_Release();
 			if (0u != num)
 			{
 				throw new UniControlException(0u, num);
@@ -377,7 +377,7 @@ namespace LorbeVan.UniControlNet
 				E_UNI_FEATURE_STATE e_UNI_FEATURE_STATE = (value ? E_UNI_FEATURE_STATE.E_UNI_FEATURE_ON : E_UNI_FEATURE_STATE.E_UNI_FEATURE_OFF);
 				// Feature 817 is set on camera id 0, meaning all cameras. The property is
 				// write-only.
-				uint num = (uint)Module1.UCC_SetFeatureStatus(0u, 817u, (uint)e_UNI_FEATURE_STATE);
+				uint num = (uint)NativeMethods.UCC_SetFeatureStatus(0u, 817u, (uint)e_UNI_FEATURE_STATE);
 				if (0u != num)
 				{
 					throw new UniControlException(0u, num);
@@ -392,7 +392,7 @@ namespace LorbeVan.UniControlNet
 			{
 				E_UNI_FEATURE_STATE e_UNI_FEATURE_STATE = (value ? E_UNI_FEATURE_STATE.E_UNI_FEATURE_ON : E_UNI_FEATURE_STATE.E_UNI_FEATURE_OFF);
 				// Feature 769 is set on camera id 0. The property is write-only.
-				uint num = (uint)Module1.UCC_SetFeatureStatus(0u, 769u, (uint)e_UNI_FEATURE_STATE);
+				uint num = (uint)NativeMethods.UCC_SetFeatureStatus(0u, 769u, (uint)e_UNI_FEATURE_STATE);
 				if (0u != num)
 				{
 					throw new UniControlException(0u, num);
@@ -402,7 +402,7 @@ namespace LorbeVan.UniControlNet
 
 		public static void CloseAllCameras()
 		{
-			int num = Module1.UCC_CloseAllCameras();
+			int num = NativeMethods.UCC_CloseAllCameras();
 			if (0 != num)
 			{
 				throw new UniControlException(0u, (uint)num);
@@ -413,7 +413,7 @@ namespace LorbeVan.UniControlNet
 		{
 			// The bool is passed to native code as 1 or 0.
 			int num = (AutoReLoadSettings ? 1 : 0);
-			uint num2 = (uint)Module1.UCC_ReconnectAllCameras((uint)num);
+			uint num2 = (uint)NativeMethods.UCC_ReconnectAllCameras((uint)num);
 			if (0u != num2)
 			{
 				throw new UniControlException(0u, num2);
@@ -422,7 +422,7 @@ namespace LorbeVan.UniControlNet
 
 		public static void DisconnectAllCameras()
 		{
-			uint num = (uint)Module1.UCC_DisconnectAllCameras();
+			uint num = (uint)NativeMethods.UCC_DisconnectAllCameras();
 			if (0u != num)
 			{
 				throw new UniControlException(0u, num);
@@ -442,7 +442,7 @@ namespace LorbeVan.UniControlNet
 			}
 			// IPAddress.Address holds the four octets in network byte order, truncated here to 32
 			// bits.
-			uint num = (uint)Module1.UCC_IpConfiguration_Set(cameraId, (uint)value.ConfigurationMode, (uint)((value.IpAddress == null) ? 0 : value.IpAddress.Address), (uint)((value.SubnetMask == null) ? 0 : value.SubnetMask.Address), (uint)((value.DefaultGateway == null) ? 0 : value.DefaultGateway.Address));
+			uint num = (uint)NativeMethods.UCC_IpConfiguration_Set(cameraId, (uint)value.ConfigurationMode, (uint)((value.IpAddress == null) ? 0 : value.IpAddress.Address), (uint)((value.SubnetMask == null) ? 0 : value.SubnetMask.Address), (uint)((value.DefaultGateway == null) ? 0 : value.DefaultGateway.Address));
 			if (0u != num)
 			{
 				throw new UniControlException(cameraId, num);

@@ -5,7 +5,7 @@ using NativeInterop;
 /// <summary>
 /// The camera driver's functions. Each returns 0 on success, else the driver's error code.
 /// </summary>
-internal static unsafe class Module1
+internal static unsafe class NativeMethods
 {
 	private const string Driver = "UniControl";
 
@@ -176,7 +176,7 @@ internal static unsafe class Module1
 	/// EventData's deleting destructor: unregisters the notification p holds and, when bit 0 of
 	/// flags is set, frees p.
 	/// </summary>
-	internal static void* ty(EventData* p, uint flags)
+	internal static void* DeleteEventData(EventData* p, uint flags)
 	{
 		UCC_UnregisterNotification(p);
 		if ((flags & 1u) != 0u)
@@ -187,17 +187,17 @@ internal static unsafe class Module1
 	}
 
 	/// <summary>
-	/// Copies *b into *a.
+	/// Copies *source into *target.
 	/// </summary>
-	internal static void sg(NativeCopyBlock* a, NativeCopyBlock* b)
+	internal static void Copy(NativeCopyBlock* target, NativeCopyBlock* source)
 	{
-		*a = *b;
+		*target = *source;
 	}
 
 	/// <summary>
 	/// Copies *source into *target.
 	/// </summary>
-	internal static void ul(NativeStructCopier* target, NativeStructCopier* source)
+	internal static void Copy(NativeStructCopier* target, NativeStructCopier* source)
 	{
 		*target = *source;
 	}
