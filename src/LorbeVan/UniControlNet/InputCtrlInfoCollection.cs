@@ -54,26 +54,25 @@ namespace LorbeVan.UniControlNet
 				{
 					throw new IndexOutOfRangeException();
 				}
-				int num = 0;
+				uint polarity = 0u;
 				if (value.Polarity)
 				{
-					num = 1;
+					polarity = 1u;
 				}
 				// Polarity is passed as 1 or 0, and the index becomes the pin number.
-				uint num2 = (uint)NativeMethods.UCC_InputPin_Set(m_cameraSerialNumber, (uint)index, (uint)value.InputMode, (uint)num);
+				uint status = (uint)NativeMethods.UCC_InputPin_Set(m_cameraSerialNumber, (uint)index, (uint)value.InputMode, polarity);
 				// A nonzero result is a native error code and is rethrown together with this camera's
 				// serial number.
-				if (0u != num2)
+				if (0u != status)
 				{
-					throw new UniControlException(m_cameraSerialNumber, num2);
+					throw new UniControlException(m_cameraSerialNumber, status);
 				}
 			}
 		}
 
 		public virtual IEnumerator GetEnumerator()
 		{
-			IEnumerator result = new InputCtrlInfoCollectionEnumerator(this);
-			return result;
+			return new InputCtrlInfoCollectionEnumerator(this);
 		}
 
 		public virtual int Count => m_count;

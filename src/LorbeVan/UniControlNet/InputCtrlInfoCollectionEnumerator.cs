@@ -18,34 +18,25 @@ namespace LorbeVan.UniControlNet
 		public InputCtrlInfoCollectionEnumerator(InputCtrlInfoCollection collection)
 		{
 			m_collection = collection;
-			checked
-			{
-				// Starts before the first element, so MoveNext must be called before Current.
-				m_index = -1;
-			}
+			// Starts before the first element, so MoveNext must be called before Current.
+			m_index = -1;
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
 		public virtual bool MoveNext()
 		{
-			checked
+			// Once past the end, the index stops at Count, so repeated MoveNext calls keep
+			// returning false.
+			if (m_index < m_collection.Count)
 			{
-				// Once past the end, the index stops at Count, so repeated MoveNext calls keep
-				// returning false.
-				if (m_index < m_collection.Count)
-				{
-					m_index++;
-				}
-				return m_index < m_collection.Count;
+				m_index++;
 			}
+			return m_index < m_collection.Count;
 		}
 
 		public virtual void Reset()
 		{
-			checked
-			{
-				m_index = -1;
-			}
+			m_index = -1;
 		}
 	}
 }

@@ -56,31 +56,30 @@ namespace LorbeVan.UniControlNet
 				{
 					throw new IndexOutOfRangeException();
 				}
-				int num = 0;
+				uint polarity = 0u;
 				if (value.Polarity)
 				{
-					num = 1;
+					polarity = 1u;
 				}
-				int num2 = 0;
+				uint state = 0u;
 				if (value.State)
 				{
-					num2 = 1;
+					state = 1u;
 				}
 				// Polarity and State are each passed as 1 or 0, after the output mode.
-				uint num3 = (uint)NativeMethods.UCC_OutputPin_Set(m_cameraSerialNumber, (uint)index, (uint)value.OutputMode, (uint)num, (uint)num2);
+				uint status = (uint)NativeMethods.UCC_OutputPin_Set(m_cameraSerialNumber, (uint)index, (uint)value.OutputMode, polarity, state);
 				// A nonzero result is a native error code and is rethrown together with this camera's
 				// serial number.
-				if (0u != num3)
+				if (0u != status)
 				{
-					throw new UniControlException(m_cameraSerialNumber, num3);
+					throw new UniControlException(m_cameraSerialNumber, status);
 				}
 			}
 		}
 
 		public virtual IEnumerator GetEnumerator()
 		{
-			IEnumerator result = new OutputCtrlInfoCollectionEnumerator(this);
-			return result;
+			return new OutputCtrlInfoCollectionEnumerator(this);
 		}
 
 		public virtual int Count => m_count;

@@ -19,8 +19,7 @@ namespace LorbeVan.UniControlNet
 		{
 			get
 			{
-				bool result = m_invert;
-				return result;
+				return m_invert;
 			}
 			set
 			{
@@ -32,8 +31,7 @@ namespace LorbeVan.UniControlNet
 		{
 			get
 			{
-				bool result = m_active;
-				return result;
+				return m_active;
 			}
 			set
 			{
@@ -45,8 +43,7 @@ namespace LorbeVan.UniControlNet
 		{
 			get
 			{
-				uint result = m_mode;
-				return result;
+				return m_mode;
 			}
 			set
 			{
@@ -58,8 +55,7 @@ namespace LorbeVan.UniControlNet
 		{
 			get
 			{
-				uint result = m_value;
-				return result;
+				return m_value;
 			}
 			set
 			{
@@ -73,29 +69,24 @@ namespace LorbeVan.UniControlNet
 		/// </summary>
 		public void Update()
 		{
-			int num = 1;
-			int num2 = 0;
-			uint num3;
-			checked
+			// Each flag becomes 1 when true and 0 when false. For example, Invert=true with
+			// Active=false sends active 0 and invert 1.
+			uint invert = 0u;
+			if (Invert)
 			{
-				// Each flag becomes 1 when true and 0 when false. For example, Invert=true with
-				// Active=false sends active 0 and invert 1.
-				if (num == (Invert ? 1 : 0))
-				{
-					num2 = 1;
-				}
-				int num4 = 0;
-				if (num == (Active ? 1 : 0))
-				{
-					num4 = 1;
-				}
-				// The native argument order is mode, then active, then invert.
-				num3 = unchecked((uint)NativeMethods.UCC_Trigger_Set(m_cameraSerialNumber, Mode, (uint)num4, (uint)num2));
+				invert = 1u;
 			}
-			// A nonzero result is rethrown as an exception carrying the camera serial number.
-			if (0u != num3)
+			uint active = 0u;
+			if (Active)
 			{
-				throw new UniControlException(m_cameraSerialNumber, num3);
+				active = 1u;
+			}
+			// The native argument order is mode, then active, then invert.
+			uint status = (uint)NativeMethods.UCC_Trigger_Set(m_cameraSerialNumber, Mode, active, invert);
+			// A nonzero result is rethrown as an exception carrying the camera serial number.
+			if (0u != status)
+			{
+				throw new UniControlException(m_cameraSerialNumber, status);
 			}
 		}
 
@@ -108,10 +99,10 @@ namespace LorbeVan.UniControlNet
 			uint active = 0u;
 			uint invert = 0u;
 			uint value = 0u;
-			uint num = (uint)NativeMethods.UCC_Trigger_Get(m_cameraSerialNumber, &mode, &active, &invert, &value);
-			if (0u != num)
+			uint status = (uint)NativeMethods.UCC_Trigger_Get(m_cameraSerialNumber, &mode, &active, &invert, &value);
+			if (0u != status)
 			{
-				throw new UniControlException(m_cameraSerialNumber, num);
+				throw new UniControlException(m_cameraSerialNumber, status);
 			}
 			m_mode = mode;
 			m_active = 0u != active;
@@ -131,8 +122,7 @@ namespace LorbeVan.UniControlNet
 		{
 			get
 			{
-				uint result = m_cameraSerialNumber;
-				return result;
+				return m_cameraSerialNumber;
 			}
 			set
 			{

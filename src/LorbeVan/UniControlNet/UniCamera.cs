@@ -119,12 +119,12 @@ namespace LorbeVan.UniControlNet
     /// <summary>
     /// Helper method to raise an event
     /// </summary>    
-    protected void raise_OnAsyncReady(AsyncOperation value0, AsyncResult value1)
+    protected void raise_OnAsyncReady(AsyncOperation op, AsyncResult result)
     {
       AsyncReadyHandler handler = OnAsyncReady;
       if (handler != null)
       {
-        handler(value0, value1);
+        handler(op, result);
       }
     }
     private void RegisterDelegates()
@@ -182,7 +182,7 @@ namespace LorbeVan.UniControlNet
       m_ExtraInfo    = Extra;
       m_inputControls = null;
       //Interface Type                  = xxxx xxxx xxxx xxxx xxXX XXxx xxxx xxxx
-      m_interfaceType = (enUniInterfaceType)(int)((Extra >> 10) & 0xF);
+      m_interfaceType = (enUniInterfaceType)((Extra >> 10) & 0xF);
       // Only GigE cameras carry a reachability flag, in bit 0 of the extra info; every other
       // interface is treated as always reachable.
       if (m_interfaceType == enUniInterfaceType.GigE)
@@ -250,8 +250,7 @@ namespace LorbeVan.UniControlNet
                         if (ModelName.Contains("Manta"))
                           m_Family = enUniCameraFamily.Manta;
         }
-        enUniCameraFamily result = m_Family;
-        return result;
+        return m_Family;
       }
     }
     /// <summary>
@@ -261,8 +260,7 @@ namespace LorbeVan.UniControlNet
     {
       get
       {
-        UInt32 result = m_SerialNumber;
-        return result;
+        return m_SerialNumber;
       }
       set
       {
@@ -276,8 +274,7 @@ namespace LorbeVan.UniControlNet
     {
       get
       {
-        UInt32 result = m_ExtraInfo;
-        return result;
+        return m_ExtraInfo;
       }
       set
       {
@@ -294,8 +291,7 @@ namespace LorbeVan.UniControlNet
       {
         // Bits 24 to 31 of the extra info, so the result is always in 0..255; e.g. 0x05000000
         // gives 5.
-        UInt32 result = (m_ExtraInfo >> 24) & 0xff;
-        return result;
+        return (m_ExtraInfo >> 24) & 0xff;
 
       }
     }
@@ -432,8 +428,7 @@ namespace LorbeVan.UniControlNet
       [return: MarshalAs(UnmanagedType.U1)]
       get
       { 
-        bool result = m_reachable ;
-        return result;
+        return m_reachable;
       } 
     }
     /// <summary>
@@ -487,8 +482,7 @@ namespace LorbeVan.UniControlNet
     /// </summary>
     public PixelFormat GrabPixelFormat()
     {
-      PixelFormat result = GrabPixelFormat(CurColorCodeEn);
-      return result;
+      return GrabPixelFormat(CurColorCodeEn);
     }
     /// <summary>
     /// Grabs an image from the camera without resizing or color conversion.
@@ -649,7 +643,7 @@ namespace LorbeVan.UniControlNet
     /// </summary>
     public void SetRegister(uint Address, uint Value)
     {
-      uint status = (uint)NativeMethods.UCC_SetRegister(m_SerialNumber, (UInt32)Address, Value);
+      uint status = (uint)NativeMethods.UCC_SetRegister(m_SerialNumber, Address, Value);
       if (0 != status)
       {
         throw new UniControlException(m_SerialNumber, status);
@@ -659,8 +653,7 @@ namespace LorbeVan.UniControlNet
     [return: MarshalAs(UnmanagedType.U1)]
     public bool HasFeature( enUniFeature Feature )
     {
-      uint status = 0;
-      status = (uint) NativeMethods.UCC_HasFeature(m_SerialNumber, (uint)Feature );
+      uint status = (uint) NativeMethods.UCC_HasFeature(m_SerialNumber, (uint)Feature );
       bool result;
       if ( 0 == status )
       {
@@ -684,8 +677,7 @@ namespace LorbeVan.UniControlNet
     [return: MarshalAs(UnmanagedType.U1)]
     public bool HasFeatureStatus(enUniFeature Feature, enUniFeatureState State)
     {
-      uint status = 0;
-      status = (uint)NativeMethods.UCC_HasFeatureStatus(m_SerialNumber, (uint)Feature, (UInt32) State);
+      uint status = (uint)NativeMethods.UCC_HasFeatureStatus(m_SerialNumber, (uint)Feature, (UInt32) State);
 
       bool result;
       if ( 0 == status )
@@ -709,8 +701,7 @@ namespace LorbeVan.UniControlNet
     }
     public void SetFeatureStatus(enUniFeature Feature, enUniFeatureState State)
     {
-      uint status = 0;
-      status = (uint)NativeMethods.UCC_SetFeatureStatus(m_SerialNumber, (uint)Feature, (UInt32)State);
+      uint status = (uint)NativeMethods.UCC_SetFeatureStatus(m_SerialNumber, (uint)Feature, (UInt32)State);
       if (0 != status)
       {
         throw new UniControlException(m_SerialNumber, status);
@@ -720,8 +711,7 @@ namespace LorbeVan.UniControlNet
 
     public void SetFeatureValue( enUniFeature Feature, UInt32 Value )
     {
-      uint status = 0;
-      status = (uint)NativeMethods.UCC_SetFeatureValue(m_SerialNumber, (uint)Feature , Value);
+      uint status = (uint)NativeMethods.UCC_SetFeatureValue(m_SerialNumber, (uint)Feature , Value);
       if (0 != status)
       {
         throw new UniControlException(m_SerialNumber, status);
@@ -792,8 +782,6 @@ namespace LorbeVan.UniControlNet
     [return: MarshalAs(UnmanagedType.U1)]
     public unsafe bool ShadingUpload( Bitmap Image, [MarshalAs(UnmanagedType.U1)] bool Blocking )
     {
-      uint status = 0;
-      BitmapData b = null;
       // Only 8-bit indexed bitmaps are accepted, so width times height is the exact byte count
       // handed to the driver.
       if (PixelFormat.Format8bppIndexed != Image.PixelFormat)
@@ -807,11 +795,10 @@ namespace LorbeVan.UniControlNet
         throw new UniControlException(m_SerialNumber, "Image Size missmatch: " + TotalImageSize.ToString() + " " + ShadingImageSize.ToString() + ":" + Image.Width + "x" + Image.Height);
       }
 
-      Rectangle srcRect; 
-      srcRect = new Rectangle(0, 0, Image.Width, Image.Height);
-      b = Image.LockBits(srcRect, ImageLockMode.ReadOnly, Image.PixelFormat);
+      Rectangle srcRect = new Rectangle(0, 0, Image.Width, Image.Height);
+      BitmapData b = Image.LockBits(srcRect, ImageLockMode.ReadOnly, Image.PixelFormat);
       IntPtr Ptr = b.Scan0;
-      status = (uint)NativeMethods.UCC_Shading_Upload(m_SerialNumber, (Byte*)Ptr.ToPointer(), TotalImageSize);
+      uint status = (uint)NativeMethods.UCC_Shading_Upload(m_SerialNumber, (Byte*)Ptr.ToPointer(), TotalImageSize);
       // The bits are unlocked before the status check so that a failed upload does not leave the
       // bitmap locked. The Blocking argument is not used.
       Image.UnlockBits(b);

@@ -76,7 +76,7 @@ namespace LorbeVan.UniControlNet
 			add
 			{
 				InternalOnNodeListChanged += value;
-				m_nodeListChangedHandlerCount = m_nodeListChangedHandlerCount + 1u;
+				m_nodeListChangedHandlerCount++;
 			}
 			remove
 			{
@@ -85,7 +85,7 @@ namespace LorbeVan.UniControlNet
 				InternalOnNodeListChanged -= value;
 				if (before != m_onNodeListChanged)
 				{
-					m_nodeListChangedHandlerCount = m_nodeListChangedHandlerCount - 1u;
+					m_nodeListChangedHandlerCount--;
 				}
 			}
 		}
@@ -113,10 +113,9 @@ namespace LorbeVan.UniControlNet
 		[SpecialName]
 		protected static void raise_OnBusReset()
 		{
-			OnBusResetHandler onBusResetHandler = null;
 			// The delegate is copied to a local first, so a concurrent remove cannot null it
 			// between the check and the call.
-			onBusResetHandler = m_onBusReset;
+			OnBusResetHandler onBusResetHandler = m_onBusReset;
 			if (onBusResetHandler != null)
 			{
 				onBusResetHandler();
@@ -138,13 +137,12 @@ namespace LorbeVan.UniControlNet
 		}
 
 		[SpecialName]
-		protected static void raise_OnFrameReady(uint value0)
+		protected static void raise_OnFrameReady(uint cam_id)
 		{
-			OnFrameReadyHandler onFrameReadyHandler = null;
-			onFrameReadyHandler = m_onFrameReady;
+			OnFrameReadyHandler onFrameReadyHandler = m_onFrameReady;
 			if (onFrameReadyHandler != null)
 			{
-				onFrameReadyHandler(value0);
+				onFrameReadyHandler(cam_id);
 			}
 		}
 
@@ -163,13 +161,12 @@ namespace LorbeVan.UniControlNet
 		}
 
 		[SpecialName]
-		protected static void raise_OnFrameStart(uint value0)
+		protected static void raise_OnFrameStart(uint cam_id)
 		{
-			OnFrameStartHandler onFrameStartHandler = null;
-			onFrameStartHandler = m_onFrameStart;
+			OnFrameStartHandler onFrameStartHandler = m_onFrameStart;
 			if (onFrameStartHandler != null)
 			{
-				onFrameStartHandler(value0);
+				onFrameStartHandler(cam_id);
 			}
 		}
 
@@ -188,13 +185,12 @@ namespace LorbeVan.UniControlNet
 		}
 
 		[SpecialName]
-		protected static void raise_OnFrameDropped(uint value0)
+		protected static void raise_OnFrameDropped(uint cam_id)
 		{
-			OnFrameDroppedHandler onFrameDroppedHandler = null;
-			onFrameDroppedHandler = m_onFrameDropped;
+			OnFrameDroppedHandler onFrameDroppedHandler = m_onFrameDropped;
 			if (onFrameDroppedHandler != null)
 			{
-				onFrameDroppedHandler(value0);
+				onFrameDroppedHandler(cam_id);
 			}
 		}
 
@@ -213,13 +209,12 @@ namespace LorbeVan.UniControlNet
 		}
 
 		[SpecialName]
-		protected static void raise_OnFrameError(uint value0)
+		protected static void raise_OnFrameError(uint cam_id)
 		{
-			OnFrameErrorHandler onFrameErrorHandler = null;
-			onFrameErrorHandler = m_onFrameError;
+			OnFrameErrorHandler onFrameErrorHandler = m_onFrameError;
 			if (onFrameErrorHandler != null)
 			{
-				onFrameErrorHandler(value0);
+				onFrameErrorHandler(cam_id);
 			}
 		}
 
@@ -240,8 +235,7 @@ namespace LorbeVan.UniControlNet
 		[SpecialName]
 		protected static void raise_InternalOnNodeListChanged()
 		{
-			OnNodelistChangeHandler onNodelistChangeHandler = null;
-			onNodelistChangeHandler = m_onNodeListChanged;
+			OnNodelistChangeHandler onNodelistChangeHandler = m_onNodeListChanged;
 			if (onNodelistChangeHandler != null)
 			{
 				onNodelistChangeHandler();
@@ -262,14 +256,12 @@ namespace LorbeVan.UniControlNet
 				{
 					m_InitTime = DateTime.Now;
 				}
-				DateTime now = DateTime.Now;
-				TimeSpan timeSpan = now - m_InitTime;
 				// For example, 1500 ms elapsed gives a 500 ms sleep; 2000 ms or more gives no
 				// sleep.
-				uint num = (uint)timeSpan.TotalMilliseconds;
-				if (num < 2000u)
+				uint elapsed = (uint)(DateTime.Now - m_InitTime).TotalMilliseconds;
+				if (elapsed < 2000u)
 				{
-					Thread.Sleep(2000 - (int)num);
+					Thread.Sleep(2000 - (int)elapsed);
 				}
 			}
 		}
@@ -280,8 +272,7 @@ namespace LorbeVan.UniControlNet
 		/// </summary>
 		public static void HandleEvents(UniEventType type, uint cam_id)
 		{
-			UniEventType uniEventType = type;
-			switch (uniEventType)
+			switch (type)
 			{
 			case UniEventType.NodeListChanged:
 				raise_OnNodeListChanged();
@@ -310,10 +301,10 @@ namespace LorbeVan.UniControlNet
 		/// </summary>
 		public unsafe static void Init(enUniControlInit Mode)
 		{
-			uint num = (uint)NativeMethods.UCC_Init();
-			if (0u != num)
+			uint status = (uint)NativeMethods.UCC_Init();
+			if (0u != status)
 			{
-				throw new UniControlException(0u, num);
+				throw new UniControlException(0u, status);
 			}
 			if (first_time)
 			{
@@ -334,11 +325,11 @@ namespace LorbeVan.UniControlNet
 			*eventData = default(EventData);
 			eventData->EventMask = mask;
 			eventData->Callback = Marshal.GetFunctionPointerForDelegate(m_notificationCallback);
-			num = (uint)NativeMethods.UCC_RegisterNotification(eventData);
-			if (0u != num)
+			status = (uint)NativeMethods.UCC_RegisterNotification(eventData);
+			if (0u != status)
 			{
 				Marshal.FreeHGlobal((IntPtr)eventData);
-				throw new UniControlException(0u, num);
+				throw new UniControlException(0u, status);
 			}
 			m_EventData = eventData;
 		}
@@ -354,18 +345,15 @@ namespace LorbeVan.UniControlNet
 		/// </summary>
 		public unsafe static void Release()
 		{
-			uint num = 0u;
-			EventData* ptr = m_EventData;
-			void* returnValue = null;
-			if (ptr != null)
+			if (m_EventData != null)
 			{
-				returnValue = NativeMethods.DeleteEventData(ptr, 1u);
+				NativeMethods.DeleteEventData(m_EventData, 1u);
 			}
 			m_EventData = null;
-			num = (uint)NativeMethods.UCC_Release();
-			if (0u != num)
+			uint status = (uint)NativeMethods.UCC_Release();
+			if (0u != status)
 			{
-				throw new UniControlException(0u, num);
+				throw new UniControlException(0u, status);
 			}
 		}
 
@@ -374,13 +362,13 @@ namespace LorbeVan.UniControlNet
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				E_UNI_FEATURE_STATE e_UNI_FEATURE_STATE = (value ? E_UNI_FEATURE_STATE.E_UNI_FEATURE_ON : E_UNI_FEATURE_STATE.E_UNI_FEATURE_OFF);
+				E_UNI_FEATURE_STATE state = (value ? E_UNI_FEATURE_STATE.E_UNI_FEATURE_ON : E_UNI_FEATURE_STATE.E_UNI_FEATURE_OFF);
 				// Feature 817 is set on camera id 0, meaning all cameras. The property is
 				// write-only.
-				uint num = (uint)NativeMethods.UCC_SetFeatureStatus(0u, 817u, (uint)e_UNI_FEATURE_STATE);
-				if (0u != num)
+				uint status = (uint)NativeMethods.UCC_SetFeatureStatus(0u, 817u, (uint)state);
+				if (0u != status)
 				{
-					throw new UniControlException(0u, num);
+					throw new UniControlException(0u, status);
 				}
 			}
 		}
@@ -390,42 +378,42 @@ namespace LorbeVan.UniControlNet
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				E_UNI_FEATURE_STATE e_UNI_FEATURE_STATE = (value ? E_UNI_FEATURE_STATE.E_UNI_FEATURE_ON : E_UNI_FEATURE_STATE.E_UNI_FEATURE_OFF);
+				E_UNI_FEATURE_STATE state = (value ? E_UNI_FEATURE_STATE.E_UNI_FEATURE_ON : E_UNI_FEATURE_STATE.E_UNI_FEATURE_OFF);
 				// Feature 769 is set on camera id 0. The property is write-only.
-				uint num = (uint)NativeMethods.UCC_SetFeatureStatus(0u, 769u, (uint)e_UNI_FEATURE_STATE);
-				if (0u != num)
+				uint status = (uint)NativeMethods.UCC_SetFeatureStatus(0u, 769u, (uint)state);
+				if (0u != status)
 				{
-					throw new UniControlException(0u, num);
+					throw new UniControlException(0u, status);
 				}
 			}
 		}
 
 		public static void CloseAllCameras()
 		{
-			int num = NativeMethods.UCC_CloseAllCameras();
-			if (0 != num)
+			int status = NativeMethods.UCC_CloseAllCameras();
+			if (0 != status)
 			{
-				throw new UniControlException(0u, (uint)num);
+				throw new UniControlException(0u, (uint)status);
 			}
 		}
 
 		public static void ReconnectAllCameras([MarshalAs(UnmanagedType.U1)] bool AutoReLoadSettings)
 		{
 			// The bool is passed to native code as 1 or 0.
-			int num = (AutoReLoadSettings ? 1 : 0);
-			uint num2 = (uint)NativeMethods.UCC_ReconnectAllCameras((uint)num);
-			if (0u != num2)
+			uint autoReload = (AutoReLoadSettings ? 1u : 0u);
+			uint status = (uint)NativeMethods.UCC_ReconnectAllCameras(autoReload);
+			if (0u != status)
 			{
-				throw new UniControlException(0u, num2);
+				throw new UniControlException(0u, status);
 			}
 		}
 
 		public static void DisconnectAllCameras()
 		{
-			uint num = (uint)NativeMethods.UCC_DisconnectAllCameras();
-			if (0u != num)
+			uint status = (uint)NativeMethods.UCC_DisconnectAllCameras();
+			if (0u != status)
 			{
-				throw new UniControlException(0u, num);
+				throw new UniControlException(0u, status);
 			}
 		}
 
@@ -442,10 +430,10 @@ namespace LorbeVan.UniControlNet
 			}
 			// IPAddress.Address holds the four octets in network byte order, truncated here to 32
 			// bits.
-			uint num = (uint)NativeMethods.UCC_IpConfiguration_Set(cameraId, (uint)value.ConfigurationMode, (uint)((value.IpAddress == null) ? 0 : value.IpAddress.Address), (uint)((value.SubnetMask == null) ? 0 : value.SubnetMask.Address), (uint)((value.DefaultGateway == null) ? 0 : value.DefaultGateway.Address));
-			if (0u != num)
+			uint status = (uint)NativeMethods.UCC_IpConfiguration_Set(cameraId, (uint)value.ConfigurationMode, (uint)((value.IpAddress == null) ? 0 : value.IpAddress.Address), (uint)((value.SubnetMask == null) ? 0 : value.SubnetMask.Address), (uint)((value.DefaultGateway == null) ? 0 : value.DefaultGateway.Address));
+			if (0u != status)
 			{
-				throw new UniControlException(cameraId, num);
+				throw new UniControlException(cameraId, status);
 			}
 		}
 	}
