@@ -300,9 +300,9 @@ namespace LorbeVan.UniControlNet
     /// </summary>
     public void Open( UInt32 SpeedLimit )
     {
-      // Feature 816 is set to 0 before opening and to 1 in the read-only openers, so it must be
+      // OpenReadOnly is set Off before opening and On in the read-only openers, so it must be
       // written before the open call for the chosen mode to apply.
-      NativeMethods.UCC_SetFeatureStatus(m_SerialNumber, 816u, 0u);
+      NativeMethods.UCC_SetFeatureStatus(m_SerialNumber, (uint)enUniFeature.OpenReadOnly, (uint)enUniFeatureState.Off);
       // The card index is taken from the top byte of the extra info, the same value CardNumber
       // returns; e.g. 0x02000000 gives card 2.
       uint status = (uint)NativeMethods.UCC_OpenCameraEx(m_SerialNumber, (int)((m_ExtraInfo >> 24) & 0xff), (int)SpeedLimit);
@@ -316,7 +316,7 @@ namespace LorbeVan.UniControlNet
     /// </summary>
     public void Open()
     {
-      NativeMethods.UCC_SetFeatureStatus(m_SerialNumber, 816u, 0u);
+      NativeMethods.UCC_SetFeatureStatus(m_SerialNumber, (uint)enUniFeature.OpenReadOnly, (uint)enUniFeatureState.Off);
       // A speed limit of -1 is what the parameterless overloads pass to request automatic speed
       // selection.
       uint status = (uint)NativeMethods.UCC_OpenCameraEx(m_SerialNumber, (int)((m_ExtraInfo >> 24) & 0xff), -1);
@@ -334,7 +334,7 @@ namespace LorbeVan.UniControlNet
       // follow the new camera even if the open then throws.
       m_SerialNumber = SerialNumber;
 
-      NativeMethods.UCC_SetFeatureStatus(m_SerialNumber, 816u, 0u);
+      NativeMethods.UCC_SetFeatureStatus(m_SerialNumber, (uint)enUniFeature.OpenReadOnly, (uint)enUniFeatureState.Off);
 
       // This overload does not pass a card index, unlike Open, which takes it from ExtraInfo.
       uint status = (uint)NativeMethods.UCC_OpenCamera(SerialNumber, (int)SpeedLimit);
@@ -350,7 +350,7 @@ namespace LorbeVan.UniControlNet
     {
       m_SerialNumber = SerialNumber;
 
-      NativeMethods.UCC_SetFeatureStatus(m_SerialNumber, 816u, 0u);
+      NativeMethods.UCC_SetFeatureStatus(m_SerialNumber, (uint)enUniFeature.OpenReadOnly, (uint)enUniFeatureState.Off);
 
       uint status = (uint)NativeMethods.UCC_OpenCamera(SerialNumber, -1);
       if (0 != status)
@@ -365,7 +365,7 @@ namespace LorbeVan.UniControlNet
     /// </summary>
     public void OpenReadOnly()
     {
-      NativeMethods.UCC_SetFeatureStatus(m_SerialNumber, 816u, 1u);
+      NativeMethods.UCC_SetFeatureStatus(m_SerialNumber, (uint)enUniFeature.OpenReadOnly, (uint)enUniFeatureState.On);
 
       uint status = (uint)NativeMethods.UCC_OpenCameraEx(m_SerialNumber, (int)((m_ExtraInfo >> 24) & 0xff), -1);
       if (0 != status)
@@ -380,7 +380,7 @@ namespace LorbeVan.UniControlNet
     {
       m_SerialNumber = SerialNumber;
 
-      NativeMethods.UCC_SetFeatureStatus(m_SerialNumber, 816u, 1u);
+      NativeMethods.UCC_SetFeatureStatus(m_SerialNumber, (uint)enUniFeature.OpenReadOnly, (uint)enUniFeatureState.On);
 
       uint status = (uint)NativeMethods.UCC_OpenCamera(m_SerialNumber, (int)SpeedLimit);
       if (0 != status)
@@ -395,7 +395,7 @@ namespace LorbeVan.UniControlNet
     {
       m_SerialNumber = SerialNumber;
 
-      NativeMethods.UCC_SetFeatureStatus(m_SerialNumber, 816u, 1u);
+      NativeMethods.UCC_SetFeatureStatus(m_SerialNumber, (uint)enUniFeature.OpenReadOnly, (uint)enUniFeatureState.On);
 
       uint status = (uint)NativeMethods.UCC_OpenCamera(m_SerialNumber, -1);
       if (0 != status)
@@ -454,25 +454,25 @@ namespace LorbeVan.UniControlNet
     {
       // Codes with no listed format map to Undefined, which GrabImage rejects with the
       // not-supported status 0x88000012.
-      switch ((int)code)
+      switch (code)
       {
-        case 0  : return PixelFormat.Format8bppIndexed;
-        case 1  : return PixelFormat.Format24bppRgb;
-        case 2  : return PixelFormat.Format24bppRgb;
-        case 3  : return PixelFormat.Format24bppRgb;
-        case 4  : return PixelFormat.Format24bppRgb;
-        case 5  : return PixelFormat.Format8bppIndexed;
-        case 6  : return PixelFormat.Format24bppRgb;
-        case 7  : return PixelFormat.Format8bppIndexed;
-        case 8  : return PixelFormat.Format24bppRgb;
-        case 9  : return PixelFormat.Format24bppRgb;
-        case 10 : return PixelFormat.Format24bppRgb;
+        case enUniColorCode.Mono8: return PixelFormat.Format8bppIndexed;
+        case enUniColorCode.YUV411: return PixelFormat.Format24bppRgb;
+        case enUniColorCode.YUV422: return PixelFormat.Format24bppRgb;
+        case enUniColorCode.YUV444: return PixelFormat.Format24bppRgb;
+        case enUniColorCode.RGB8: return PixelFormat.Format24bppRgb;
+        case enUniColorCode.Mono16: return PixelFormat.Format8bppIndexed;
+        case enUniColorCode.RGB16: return PixelFormat.Format24bppRgb;
+        case enUniColorCode.SMono16: return PixelFormat.Format8bppIndexed;
+        case enUniColorCode.SRGB16: return PixelFormat.Format24bppRgb;
+        case enUniColorCode.Raw8: return PixelFormat.Format24bppRgb;
+        case enUniColorCode.Raw16: return PixelFormat.Format24bppRgb;
 
-        case 132: return PixelFormat.Format8bppIndexed;
-        case 133: return PixelFormat.Format24bppRgb;
-        case 134: return PixelFormat.Format8bppIndexed;
-        case 135: return PixelFormat.Format24bppRgb;
-        case 136: return PixelFormat.Format24bppRgb;
+        case enUniColorCode.Mono12: return PixelFormat.Format8bppIndexed;
+        case enUniColorCode.RGB12: return PixelFormat.Format24bppRgb;
+        case enUniColorCode.SMono12: return PixelFormat.Format8bppIndexed;
+        case enUniColorCode.SRGB12: return PixelFormat.Format24bppRgb;
+        case enUniColorCode.Raw12: return PixelFormat.Format24bppRgb;
 
         default: return PixelFormat.Undefined;
       }
@@ -931,10 +931,9 @@ namespace LorbeVan.UniControlNet
     {
       set
       {
-        // The single-field setters fill the other fields with fixed values (baud 11, char type
-        // UInt32.MaxValue, parity 3, stop bits 3, mode 4). These are passed as unchanged markers
-        // for the driver.
-        int Status = NativeMethods.UCC_SerialIO_SetConfig(m_SerialNumber, (UInt32)value, UInt32.MaxValue, 3u, 3u, 4u );
+        // The single-field setters fill the other fields with each enum's Undefined value, and the
+        // char type with UInt32.MaxValue. These are passed as unchanged markers for the driver.
+        int Status = NativeMethods.UCC_SerialIO_SetConfig(m_SerialNumber, (UInt32)value, UInt32.MaxValue, (UInt32)enSioParity.Undefined, (UInt32)enSioStopBits.Undefined, (UInt32)enSioMode.Undefined);
         if (0 != Status)
         {
           throw new UniControlException(m_SerialNumber, (UInt32)Status);
@@ -949,7 +948,7 @@ namespace LorbeVan.UniControlNet
     {
       set
       {
-        int Status = NativeMethods.UCC_SerialIO_SetConfig(m_SerialNumber, 11u, (UInt32)value, 3u, 3u, 4u);
+        int Status = NativeMethods.UCC_SerialIO_SetConfig(m_SerialNumber, (UInt32)enSioBaudRate.Undefined, (UInt32)value, (UInt32)enSioParity.Undefined, (UInt32)enSioStopBits.Undefined, (UInt32)enSioMode.Undefined);
         if (0 != Status)
         {
           throw new UniControlException(m_SerialNumber, (UInt32)Status);
@@ -964,7 +963,7 @@ namespace LorbeVan.UniControlNet
     {
       set
       {
-        int Status = NativeMethods.UCC_SerialIO_SetConfig(m_SerialNumber, 11u, UInt32.MaxValue, (UInt32)value, 3u, 4u);
+        int Status = NativeMethods.UCC_SerialIO_SetConfig(m_SerialNumber, (UInt32)enSioBaudRate.Undefined, UInt32.MaxValue, (UInt32)value, (UInt32)enSioStopBits.Undefined, (UInt32)enSioMode.Undefined);
         if (0 != Status)
         {
           throw new UniControlException(m_SerialNumber, (UInt32)Status);
@@ -979,7 +978,7 @@ namespace LorbeVan.UniControlNet
     {
       set
       {
-        int Status = NativeMethods.UCC_SerialIO_SetConfig(m_SerialNumber, 11u, UInt32.MaxValue, 3u, (UInt32)value, 4u);
+        int Status = NativeMethods.UCC_SerialIO_SetConfig(m_SerialNumber, (UInt32)enSioBaudRate.Undefined, UInt32.MaxValue, (UInt32)enSioParity.Undefined, (UInt32)value, (UInt32)enSioMode.Undefined);
         if (0 != Status)
         {
           throw new UniControlException(m_SerialNumber, (UInt32)Status);
@@ -994,7 +993,7 @@ namespace LorbeVan.UniControlNet
     {
       set
       {
-        int Status = NativeMethods.UCC_SerialIO_SetConfig(m_SerialNumber, 11u, UInt32.MaxValue, 3u, 3u, (UInt32)value);
+        int Status = NativeMethods.UCC_SerialIO_SetConfig(m_SerialNumber, (UInt32)enSioBaudRate.Undefined, UInt32.MaxValue, (UInt32)enSioParity.Undefined, (UInt32)enSioStopBits.Undefined, (UInt32)value);
         if (0 != Status)
         {
           throw new UniControlException(m_SerialNumber, (UInt32)Status);

@@ -363,9 +363,9 @@ namespace LorbeVan.UniControlNet
 			set
 			{
 				E_UNI_FEATURE_STATE state = (value ? E_UNI_FEATURE_STATE.E_UNI_FEATURE_ON : E_UNI_FEATURE_STATE.E_UNI_FEATURE_OFF);
-				// Feature 817 is set on camera id 0, meaning all cameras. The property is
+				// The feature is set on camera id 0, meaning all cameras. The property is
 				// write-only.
-				uint status = (uint)NativeMethods.UCC_SetFeatureStatus(0u, 817u, (uint)state);
+				uint status = (uint)NativeMethods.UCC_SetFeatureStatus(0u, (uint)enUniFeature.DetectExternallyControlledCameras, (uint)state);
 				if (0u != status)
 				{
 					throw new UniControlException(0u, status);
@@ -379,8 +379,8 @@ namespace LorbeVan.UniControlNet
 			set
 			{
 				E_UNI_FEATURE_STATE state = (value ? E_UNI_FEATURE_STATE.E_UNI_FEATURE_ON : E_UNI_FEATURE_STATE.E_UNI_FEATURE_OFF);
-				// Feature 769 is set on camera id 0. The property is write-only.
-				uint status = (uint)NativeMethods.UCC_SetFeatureStatus(0u, 769u, (uint)state);
+				// The feature is set on camera id 0. The property is write-only.
+				uint status = (uint)NativeMethods.UCC_SetFeatureStatus(0u, (uint)enUniFeature.ListAllCameras, (uint)state);
 				if (0u != status)
 				{
 					throw new UniControlException(0u, status);
