@@ -6,7 +6,7 @@ using Xunit;
 namespace LorbeVan.UniControlNet.Tests
 {
     /// <summary>
-    /// UniControl's static jobs and the events, through the stand-in.
+    /// UniControl's static calls and the events, through the stand-in.
     /// </summary>
     public class ControlTests : DriverTest
     {

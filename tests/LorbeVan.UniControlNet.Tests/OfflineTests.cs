@@ -8,7 +8,7 @@ using Xunit;
 namespace LorbeVan.UniControlNet.Tests
 {
     /// <summary>
-    /// Jobs and checks that run before any driver call.
+    /// Calls and checks that run before any driver call.
     /// </summary>
     public class OfflineTests
     {
